@@ -1,0 +1,57 @@
+// Drives the game through the host's commands, in-process, each test from a fresh start as a new process has it.
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.CompilerServices;
+using HotelTycoon.Example;
+using UnityEngine;
+
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
+namespace HotelTycoon.Tests
+{
+	public sealed class Game
+	{
+		// The game's statics as a new process starts with them.
+		static readonly Dictionary<FieldInfo, object> initial = typeof(vars).Assembly.GetTypes()
+			.Where(t => !t.ContainsGenericParameters)
+			.SelectMany(t => { RuntimeHelpers.RunClassConstructor(t.TypeHandle); return t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic); })
+			.Where(f => !f.IsLiteral && !f.IsInitOnly)
+			.ToDictionary(f => f, f => f.GetValue(null));
+
+		readonly StringWriter output = new StringWriter();
+		public readonly Host Host;
+		public bool Running = true;
+
+		public Game(string prefs = null)
+		{
+			foreach (KeyValuePair<FieldInfo, object> field in initial) field.Key.SetValue(null, field.Value);
+			Engine.Reset();
+			PlayerPrefs.FilePath = prefs ?? NewPrefs();
+			Host = new Host(output);
+		}
+
+		public static string NewPrefs() { return Path.Combine(Path.GetTempPath(), "hoteltycoon-" + Path.GetRandomFileName() + ".json"); }
+
+		// Runs the commands and gives back what they printed.
+		public string Run(params string[] commands)
+		{
+			int start = output.GetStringBuilder().Length;
+			foreach (string command in commands) Running = Running && Host.Run(command);
+			return output.GetStringBuilder().ToString(start, output.GetStringBuilder().Length - start);
+		}
+
+		public string Screen() { return Run("screen"); }
+
+		public string Objects(string prefix) { return Run("objects " + prefix); }
+
+		// A new game from the menu.
+		public static Game New()
+		{
+			Game game = new Game();
+			game.Run("click 640 390");
+			return game;
+		}
+	}
+}

@@ -25,6 +25,7 @@ namespace HotelTycoon.Example
 			camera.transform.position = new Vector3(0, 10, 0);
 			camera.AddComponent<Camera>();
 			camera.AddComponent<AudioSource>();
+			Add<MoveObjects>(camera); // before gameGUI, whose Esc ends the move mode: Esc puts the object in hand back first
 			gameGUI gui = Add<gameGUI>(camera);
 			Add<vars>(camera);
 			Add<TimeSystem>(camera).DayLight = sun;
@@ -32,7 +33,6 @@ namespace HotelTycoon.Example
 			BuildObjects build = Add<BuildObjects>(camera);
 			BuildWalls walls = Add<BuildWalls>(camera);
 			Add<BuildFloor>(camera);
-			Add<MoveObjects>(camera);
 			Add<MoveCamera>(camera);
 			Add<Tutorial>(camera);
 			Add<Options>(camera);

@@ -11,8 +11,6 @@ namespace HotelTycoon.Tests
 		const string Walls = "click 200 300", Floors = "click 200 395", FirstItem = "click 90 310";
 		const string DeleteStructure = "click 505 520", DeleteObjects = "click 505 570", MoveTool = "click 505 620";
 
-		// GUI pixels over the world point (x, z) with the camera where a new game puts it.
-		static string At(float x, float z) { return (640 + 40 * x) + " " + (360 - 40 * z); }
 
 		static GameObject[] Tagged(string tag) { return GameObject.FindGameObjectsWithTag(tag); }
 
@@ -22,22 +20,22 @@ namespace HotelTycoon.Tests
 		public void WallsAreBuiltInRowsTurnedAndPaidFor()
 		{
 			Game game = Game.New();
-			game.Run(BuildMode, Walls, FirstItem, "hover " + At(3, 1), "click " + At(3, 1));
+			game.Run(BuildMode, Walls, FirstItem, "hover " + Game.At(3, 1), "click " + Game.At(3, 1));
 			GameObject wall = Assert.Single(Tagged("Wall"));
 			Assert.Equal(new Vector3(3, 0, 1), wall.transform.position);
 			Assert.Equal(10000 - 20, vars.money);
 
-			game.Run("click " + At(3, 1));
+			game.Run("click " + Game.At(3, 1));
 			Assert.Single(Tagged("Wall"));
 
-			game.Run("down " + At(3, 3), "hover " + At(4, 3), "hover " + At(5, 3), "up");
+			game.Run("down " + Game.At(3, 3), "hover " + Game.At(4, 3), "hover " + Game.At(5, 3), "up");
 			Assert.Equal(4, Tagged("Wall").Length);
 
-			game.Run("key r", "hover " + At(7, 1), "click " + At(7, 1));
+			game.Run("key r", "hover " + Game.At(7, 1), "click " + Game.At(7, 1));
 			Assert.Equal(90, Tagged("Wall").Single(w => w.transform.position.x == 7).transform.rotation.eulerAngles.y);
 
 			vars.money = 19;
-			game.Run("hover " + At(9, 1), "click " + At(9, 1));
+			game.Run("hover " + Game.At(9, 1), "click " + Game.At(9, 1));
 			Assert.Equal(5, Tagged("Wall").Length);
 
 			game.Run("key escape");
@@ -49,7 +47,7 @@ namespace HotelTycoon.Tests
 		public void AFloorTileTakesTheNewTextureOnce()
 		{
 			Game game = Game.New();
-			game.Run(BuildMode, Floors, FirstItem, "hover " + At(3, 1), "click " + At(3, 1), "click " + At(3, 1));
+			game.Run(BuildMode, Floors, FirstItem, "hover " + Game.At(3, 1), "click " + Game.At(3, 1), "click " + Game.At(3, 1));
 			GameObject tile = Tagged("Floor").Single(t => t.transform.position == new Vector3(3, 0, 1));
 			Assert.Equal("Wood", tile.GetComponent<Floor>().Texture);
 			Assert.Equal("Wood", tile.GetComponent<Renderer>().material.mainTexture.name);
@@ -61,20 +59,20 @@ namespace HotelTycoon.Tests
 		{
 			Game game = Game.New();
 			// FURNITURE -> ADMINISTRATION -> WORKERS -> reception
-			game.Run(BuildMode, Furniture, "click 200 300", "click 200 300", "click 190 310", "hover " + At(4, 4), "click " + At(4, 4), "click " + At(4, 4));
+			game.Run(BuildMode, Furniture, "click 200 300", "click 200 300", "click 190 310", "hover " + Game.At(4, 4), "click " + Game.At(4, 4), "click " + Game.At(4, 4));
 			GameObject reception = Assert.Single(Tagged("Object"));
 			Assert.Equal("Reception", Info(reception).objectType);
 			Assert.Equal(new Vector3(4, 0, 4), reception.transform.position);
 			Assert.Equal(10000 - 200, vars.money);
 
 			// DECORATION AND OTHERS -> plant, turned once; a decoration raises prestige
-			game.Run(Furniture, "click 200 665", "click 290 310", "key r", "hover " + At(6, 4), "click " + At(6, 4));
+			game.Run(Furniture, "click 200 665", "click 290 310", "key r", "hover " + Game.At(6, 4), "click " + Game.At(6, 4));
 			GameObject plant = Tagged("Object").Single(o => Info(o).objectType == "Plant");
 			Assert.Equal(90, plant.transform.rotation.eulerAngles.y);
 			Assert.Equal(1.006f, vars.Prestige, 4);
 
 			vars.money = 30;
-			game.Run("hover " + At(8, 4), "click " + At(8, 4));
+			game.Run("hover " + Game.At(8, 4), "click " + Game.At(8, 4));
 			Assert.Equal(2, Tagged("Object").Length);
 			Assert.Equal(30, vars.money);
 		}
@@ -83,8 +81,8 @@ namespace HotelTycoon.Tests
 		public void DoorsGoInTheLineOfWallsNotOntoAWall()
 		{
 			Game game = Game.New();
-			game.Run(BuildMode, Walls, FirstItem, "hover " + At(3, 1), "click " + At(3, 1));
-			game.Run("click 290 310", "hover " + At(3, 1), "click " + At(3, 1), "hover " + At(4, 1), "click " + At(4, 1));
+			game.Run(BuildMode, Walls, FirstItem, "hover " + Game.At(3, 1), "click " + Game.At(3, 1));
+			game.Run("click 290 310", "hover " + Game.At(3, 1), "click " + Game.At(3, 1), "hover " + Game.At(4, 1), "click " + Game.At(4, 1));
 			GameObject door = Assert.Single(Tagged("Object"));
 			Assert.Equal(new Vector3(4, 0, 1), door.transform.position);
 			Assert.Equal(10000 - 20 - 40, vars.money);
@@ -94,14 +92,14 @@ namespace HotelTycoon.Tests
 		public void WallsAreDeletedOneByOneOrWithShiftHeld()
 		{
 			Game game = Game.New();
-			game.Run(BuildMode, Walls, FirstItem, "hover " + At(3, 2), "down " + At(3, 2), "hover " + At(4, 2), "hover " + At(5, 2), "hover " + At(6, 2), "up");
-			game.Run(DeleteStructure, "hover " + At(3.5f, 2), "click " + At(3.5f, 2));
+			game.Run(BuildMode, Walls, FirstItem, "hover " + Game.At(3, 2), "down " + Game.At(3, 2), "hover " + Game.At(4, 2), "hover " + Game.At(5, 2), "hover " + Game.At(6, 2), "up");
+			game.Run(DeleteStructure, "hover " + Game.At(3.5f, 2), "click " + Game.At(3.5f, 2));
 			Assert.Equal(3, Tagged("Wall").Length);
 			AudioSource sound = GameObject.Find("Main Camera").GetComponent<AudioSource>();
 			Assert.Equal("DestroyWallClip", sound.clip.name);
 			Assert.True(sound.isPlaying);
 
-			game.Run("hold leftshift", "down " + At(4.5f, 2), "hover " + At(5.5f, 2), "up", "release leftshift");
+			game.Run("hold leftshift", "down " + Game.At(4.5f, 2), "hover " + Game.At(5.5f, 2), "up", "release leftshift");
 			GameObject last = Assert.Single(Tagged("Wall"));
 			Assert.Equal(6, last.transform.position.x);
 		}
@@ -110,9 +108,9 @@ namespace HotelTycoon.Tests
 		public void DeletingAnObjectRefundsItAndLowersPrestige()
 		{
 			Game game = Game.New();
-			game.Run(BuildMode, Furniture, "click 200 665", "click 290 310", "hover " + At(6, 4), "click " + At(6, 4));
+			game.Run(BuildMode, Furniture, "click 200 665", "click 290 310", "hover " + Game.At(6, 4), "click " + Game.At(6, 4));
 			double paid = vars.money;
-			game.Run(DeleteObjects, "hover " + At(6, 4), "click " + At(6, 4));
+			game.Run(DeleteObjects, "hover " + Game.At(6, 4), "click " + Game.At(6, 4));
 			Assert.Empty(Tagged("Object"));
 			Assert.Equal(paid + 17, vars.money);
 			Assert.Equal(1f, vars.Prestige, 4);
@@ -122,13 +120,13 @@ namespace HotelTycoon.Tests
 		public void AnObjectIsMovedTurnedOrPutBack()
 		{
 			Game game = Game.New();
-			game.Run(BuildMode, Furniture, "click 200 665", "click 290 310", "hover " + At(6, 4), "click " + At(6, 4));
+			game.Run(BuildMode, Furniture, "click 200 665", "click 290 310", "hover " + Game.At(6, 4), "click " + Game.At(6, 4));
 			GameObject plant = Assert.Single(Tagged("Object"));
-			game.Run(MoveTool, "hover " + At(6, 4), "click " + At(6, 4), "hover " + At(8, 2), "key r", "click " + At(8, 2));
+			game.Run(MoveTool, "hover " + Game.At(6, 4), "click " + Game.At(6, 4), "hover " + Game.At(8, 2), "key r", "click " + Game.At(8, 2));
 			Assert.Equal(new Vector3(8, 0, 2), plant.transform.position);
 			Assert.Equal(90, plant.transform.rotation.eulerAngles.y);
 
-			game.Run("click " + At(8, 2), "hover " + At(2, 2), "key escape");
+			game.Run("click " + Game.At(8, 2), "hover " + Game.At(2, 2), "key escape");
 			Assert.Equal(new Vector3(8, 0, 2), plant.transform.position);
 		}
 	}

@@ -46,6 +46,21 @@ namespace HotelTycoon.Tests
 
 		public string Objects(string prefix) { return Run("objects " + prefix); }
 
+		// GUI pixels over the world point (x, z) with the camera where a new game puts it.
+		public static string At(float x, float z) { return (640 + 40 * x) + " " + (360 - 40 * z); }
+
+		// Furniture sections, from the FURNITURE tab.
+		public static readonly string[] Workers = { "click 200 300", "click 200 300" }, CommonRoom = { "click 200 300", "click 200 395" },
+			Rooms = { "click 200 395" }, Restaurant = { "click 200 485" }, Decoration = { "click 200 665" };
+
+		// Buys the item of a furniture section and places it at (x, z), from and back to the default mode.
+		public void Place(string[] section, string item, float x, float z)
+		{
+			Run("click 100 605", "click 220 225");
+			Run(section);
+			Run(item, "hover " + At(x, z), "click " + At(x, z), "key escape");
+		}
+
 		// A new game from the menu.
 		public static Game New()
 		{

@@ -12,7 +12,6 @@ namespace HotelTycoon.Tests
 		const string StaffPanel = "click 310 615", HireWorker = "click 390 560", HireReceptionist = "click 390 600", HireCook = "click 390 640", HireCleaner = "click 390 680";
 		const string Fire = "click 640 397", Promote = "click 640 432", CloseWindow = "click 725 275";
 
-		static string At(float x, float z) { return (640 + 40 * x) + " " + (360 - 40 * z); }
 
 		[Fact]
 		public void TheHotelOpensAndClosesFromTheManagementWindow()
@@ -44,7 +43,7 @@ namespace HotelTycoon.Tests
 			game.Run(Food);
 			Assert.Equal(10000 - 950, vars.money);
 
-			game.Run("hover " + At(-7, 4));
+			game.Run("hover " + Game.At(-7, 4));
 			string screen = game.Screen();
 			Assert.Contains("Food box", screen);
 			Assert.Contains("Remaining food: 50/50", screen);
@@ -63,7 +62,7 @@ namespace HotelTycoon.Tests
 			// ROOMS: bed, toilet, shower, towel
 			game.Run("key t", "click 100 605", "click 220 225", "click 200 395");
 			foreach ((string item, float x) in new[] { ("click 90 310", 4f), ("click 390 310", 6f), ("click 90 430", 8f), ("click 290 430", 9f) })
-				game.Run(item, "hover " + At(x, 4), "click " + At(x, 4));
+				game.Run(item, "hover " + Game.At(x, 4), "click " + Game.At(x, 4));
 			double money = vars.money;
 			game.Run("key escape", "key m", Rooms, AddRoom, Room1, "wait 0.02");
 			Assert.Equal(money - 100, vars.money);
@@ -71,7 +70,7 @@ namespace HotelTycoon.Tests
 			foreach (string text in new[] { "Room's price: 30€/night.", "The room needs a bed.", "The room needs a toilet.", "The room needs a shower." }) Assert.Contains(text, room);
 
 			game.Run(Furniture);
-			foreach (float x in new[] { 4f, 6f, 8f, 9f }) game.Run("hover " + At(x, 4), "click " + At(x, 4));
+			foreach (float x in new[] { 4f, 6f, 8f, 9f }) game.Run("hover " + Game.At(x, 4), "click " + Game.At(x, 4));
 			Assert.NotNull(GameObject.Find("Bed 1"));
 			Assert.NotNull(GameObject.Find("Toilet 1"));
 			Assert.NotNull(GameObject.Find("Shower 1"));
@@ -106,7 +105,7 @@ namespace HotelTycoon.Tests
 		public void TheStaffWindowPromotesAndFires()
 		{
 			Game game = Game.New();
-			game.Run("key t", StaffPanel, HireCook, StaffPanel, "hover " + At(-6, -7), "click " + At(-6, -7));
+			game.Run("key t", StaffPanel, HireCook, StaffPanel, "hover " + Game.At(-6, -7), "click " + Game.At(-6, -7));
 			string window = game.Screen();
 			foreach (string text in new[] { "Cook", "Free cooker", "20€ / day", "Level 1", "Fire", "Promote" }) Assert.Contains(text, window);
 			for (int i = 0; i < 4; i++) game.Run(Promote);
@@ -118,12 +117,12 @@ namespace HotelTycoon.Tests
 			game.Run(CloseWindow, "wait 0.02");
 			Assert.DoesNotContain("Level 4", game.Screen());
 
-			game.Run("click " + At(-6, -7), Fire, "wait 2");
+			game.Run("click " + Game.At(-6, -7), Fire, "wait 2");
 			Assert.Null(GameObject.FindGameObjectWithTag("Cooker"));
 			Assert.Equal(0, vars.totalCookers);
 			Assert.Equal(35 - (6 + 4 * 9), vars.cookersMoneyPerHour);
 
-			game.Run(StaffPanel, HireCleaner, StaffPanel, "hover " + At(-6, -7), "click " + At(-6, -7), Promote, "wait 0.02");
+			game.Run(StaffPanel, HireCleaner, StaffPanel, "hover " + Game.At(-6, -7), "click " + Game.At(-6, -7), Promote, "wait 0.02");
 			Assert.Contains("Level 2", game.Screen());
 			Assert.Equal(15 + 4, vars.cleanersMoneyPerHour);
 		}

@@ -50,7 +50,7 @@ namespace UnityEngine
 	public class GameObject : Object
 	{
 		internal readonly List<Component> components = new List<Component>();
-		internal bool activeSelf = true;
+		internal bool active = true;
 		internal bool isPrefab; // a root kept out of the scene
 		public string tag = "Untagged";
 		public int layer;
@@ -69,9 +69,11 @@ namespace UnityEngine
 
 		internal bool InScene { get { return !IsDead && !transform.root.gameObject.isPrefab; } }
 
-		internal bool activeInHierarchy { get { return activeSelf && (transform.parent is null || transform.parent.gameObject.activeInHierarchy); } }
+		internal bool activeInHierarchy { get { return active && (transform.parent is null || transform.parent.gameObject.activeInHierarchy); } }
 
-		public void SetActive(bool value) { activeSelf = value; }
+		public bool activeSelf { get { return active; } }
+
+		public void SetActive(bool value) { active = value; }
 
 		// The host's way to put a component on an object.
 		public T AddComponent<T>() where T : Component, new()

@@ -1,0 +1,186 @@
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+namespace HotelTycoon.Tests
+{
+	// Issue 8: the staff at work, and what the objects show of themselves.
+	public class StaffTests
+	{
+		const string StaffPanel = "click 310 615", HireWorker = "click 390 560", HireReceptionist = "click 390 600", HireCook = "click 390 640", HireCleaner = "click 390 680";
+
+		static Game Start()
+		{
+			Game game = Game.New();
+			game.Run("key t");
+			return game;
+		}
+
+		static void Buy(Game game, params string[] supplies)
+		{
+			game.Run("key m", "click 1167 232");
+			game.Run(supplies);
+			game.Run("key escape");
+		}
+
+		static void Hire(Game game, params string[] staff)
+		{
+			game.Run(StaffPanel);
+			game.Run(staff);
+			game.Run(StaffPanel);
+		}
+
+		static T Script<T>(string tag) where T : Component { return GameObject.FindGameObjectWithTag(tag).GetComponent<T>(); }
+
+		// Rooms -> Add room -> 1 -> Furniture, then the objects at the points are clicked into room 1.
+		static void FurnishRoom1(Game game, params float[] xz)
+		{
+			game.Run("key m", "click 1167 262", "click 1167 317", "click 1107 195", "click 1167 202");
+			for (int i = 0; i < xz.Length; i += 2) game.Run("hover " + Game.At(xz[i], xz[i + 1]), "click " + Game.At(xz[i], xz[i + 1]));
+			game.Run("key escape");
+		}
+
+		[Fact]
+		public void AReceptionistTakesTheFreeDeskAndTheReceptionSounds()
+		{
+			Game game = Start();
+			game.Place(Game.Workers, "click 190 310", 4, 4);
+			AudioSource sound = Script<Reception>("Object").GetComponent<AudioSource>();
+			game.Run("wait 0.1");
+			Assert.True(sound.mute);
+			Hire(game, HireReceptionist);
+			game.Run("wait 8");
+			Assert.NotNull(GameObject.FindGameObjectWithTag("OcuppiedReceptionistDesk"));
+			Assert.Null(GameObject.FindGameObjectWithTag("FreeReceptionistDesk"));
+			Assert.Equal("Ocuppied receptionist", Script<AIrecepcionist>("Receptionist").ReceptionistMode);
+			Assert.False(sound.mute);
+		}
+
+		[Fact]
+		public void ACookFetchesFoodCooksAndFillsTheBar()
+		{
+			Game game = Start();
+			game.Place(Game.Restaurant, "click 390 310", 4, 4);
+			game.Place(Game.Restaurant, "click 290 310", 6, 4);
+			game.Place(Game.Restaurant, "click 190 430", 8, 4);
+			Buy(game, "click 1167 202");
+			Hire(game, HireCook, HireWorker);
+			game.Run("wait 1");
+			Assert.NotNull(GameObject.Find("EmptyFridge"));
+			game.Run("wait 60");
+			RestaurantBar bar = GameObject.Find("RestaurantBar").GetComponent<RestaurantBar>();
+			Assert.InRange(bar.remainingFood, 1, 5);
+			Assert.True(bar.dishOne.activeSelf);
+			Assert.False(bar.dishSix.activeSelf);
+			game.Run("wait 150");
+			Assert.NotNull(GameObject.Find("FullRB"));
+			Assert.Equal(6, bar.remainingFood);
+			Assert.True(bar.dishSix.activeSelf);
+			Assert.InRange(GameObject.Find("Fridge").GetComponent<Fridge>().remainingFood, 42, 44);
+		}
+
+		[Fact]
+		public void ACleanerTakesAShelfAndCleansTheDirtyBed()
+		{
+			Game game = Start();
+			game.Place(Game.Workers, "click 90 310", 2, -2);
+			game.Place(Game.Rooms, "click 90 310", 6, -2);
+			FurnishRoom1(game, 6, -2);
+			Buy(game, "click 1167 232");
+			Hire(game, HireCleaner, HireWorker);
+			GameObject.Find("Bed 1").name = "Dirty 1"; // as a guest leaves it
+			game.Run("wait 20");
+			Assert.NotNull(GameObject.Find("CleanerShelf 1"));
+			Assert.NotNull(GameObject.Find("Dirty 1"));
+			game.Run("wait 40");
+			Assert.NotNull(GameObject.Find("Bed 1"));
+			Assert.NotNull(GameObject.Find("Free cleaner"));
+		}
+
+		[Fact]
+		public void WorkersRestockFromTheBoxesUntilTheyRunOut()
+		{
+			Game game = Start();
+			game.Place(Game.CommonRoom, "click 90 310", 6, -2);
+			game.Place(Game.Restaurant, "click 290 310", 6, 2);
+			Buy(game, "click 1167 262", "click 1167 202");
+			Hire(game, HireWorker);
+			game.Run("wait 150");
+			Assert.Equal(20, GameObject.Find("VendingMachine").GetComponent<VendingMachine>().remainingDrinks);
+			Assert.Equal(10 - 4, Script<Drinks>("Drinks").drinks);
+			Assert.Equal(50, GameObject.Find("Fridge").GetComponent<Fridge>().remainingFood);
+			Assert.Null(GameObject.FindGameObjectWithTag("FoodBox"));
+			Assert.NotNull(GameObject.Find("Free worker"));
+			Buy(game, "click 1167 202");
+			Assert.Equal(new Vector3(-6, 0, 4), GameObject.FindGameObjectWithTag("FoodBox").transform.position); // the second place, the empty box's
+
+			// A mini fridge wants more than the box holds: the worker is let go when it is empty.
+			game.Place(Game.Rooms, "click 190 310", 2, -2);
+			Script<Drinks>("Drinks").drinks = 1;
+			game.Run("wait 30");
+			DrinkMachine minifridge = GameObject.FindGameObjectsWithTag("Object").Select(o => o.GetComponent<DrinkMachine>()).Single(d => d != null);
+			Assert.Equal(5, minifridge.remainingDrinks);
+			Assert.Null(GameObject.FindGameObjectWithTag("Drinks"));
+			Assert.Equal("Nothing", Script<AIsimpleworker>("Worker").workerObjective);
+		}
+
+		[Fact]
+		public void AStoragePlaceTakesAWholeBoxOfItsType()
+		{
+			Game game = Start();
+			game.Place(Game.Workers, "click 290 310", 2, 2);
+			game.Run("hover " + Game.At(2, 2), "click " + Game.At(2, 2));
+			StoragePlace storage = Script<StoragePlace>("Object");
+			Assert.Contains("Storage type: Food", game.Screen());
+			game.Run("click 640 372", "click 640 372", "click 640 372");
+			Assert.Equal("Food", storage.StorageType);
+			game.Run("click 640 372", "click 725 350");
+			Assert.Equal("Drinks", storage.StorageType);
+			Buy(game, "click 1167 262");
+			Hire(game, HireWorker);
+			game.Run("wait 20");
+			Assert.True(storage.hasThings);
+			GameObject box = GameObject.Find("OnStoragePlaceDrinks");
+			Assert.Equal(10, box.GetComponent<Drinks>().drinks);
+			Assert.Equal(new Vector3(2, 0, 2), box.transform.position);
+			Assert.Null(GameObject.Find("OnStoreDrinks"));
+		}
+
+		[Fact]
+		public void ObjectsShowWhatTheyHoldAndLightsFollowTheClock()
+		{
+			Game game = Start();
+			game.Place(Game.Restaurant, "click 290 310", 2, 2);
+			game.Place(Game.CommonRoom, "click 90 310", 4, 2);
+			game.Place(Game.Decoration, "click 90 310", 6, 2);
+			game.Place(Game.Decoration, "click 90 430", 8, 2);
+			game.Place(Game.Rooms, "click 390 430", 2, -2);
+			FurnishRoom1(game, 2, -2);
+			VendingMachine vending = GameObject.Find("EmptyVendingMachine").GetComponent<VendingMachine>();
+			vending.remainingDrinks = 7;
+			game.Run("hover " + Game.At(2, 2));
+			Assert.Contains("Remaining food: 0/50", game.Screen());
+			game.Run("hover " + Game.At(4, 2));
+			Assert.Contains("Remaining drinks: 7/24", game.Screen());
+			Assert.Equal(7, vending.Drinks.Count(d => d.activeSelf));
+			Assert.Equal("1", GameObject.FindGameObjectsWithTag("Object").Select(o => o.GetComponent<TextMesh>()).Single(t => t != null).text);
+
+			ObjectInfo light = GameObject.FindGameObjectsWithTag("Object").Select(o => o.GetComponent<ObjectInfo>()).Single(i => i.objectType == "Light");
+			TimeSystem.hour = 12;
+			game.Run("wait 0.02");
+			Assert.Equal(0, light.nightLight1.intensity);
+			Assert.Equal("LightOff", light.LightPart1.GetComponent<Renderer>().material.name);
+			TimeSystem.hour = 20.5f;
+			game.Run("wait 0.02");
+			Assert.Equal(1, light.nightLight1.intensity);
+			Assert.Equal("LightOn", light.LightPart1.GetComponent<Renderer>().material.name);
+
+			ChristmasLights christmas = GameObject.FindGameObjectsWithTag("Object").Select(o => o.GetComponent<ChristmasLights>()).Single(c => c != null);
+			game.Run("wait 1.5");
+			bool first = christmas.state1.activeSelf;
+			game.Run("wait 1");
+			Assert.NotEqual(first, christmas.state1.activeSelf);
+			Assert.NotEqual(christmas.state1.activeSelf, christmas.state2.activeSelf);
+		}
+	}
+}

@@ -61,6 +61,33 @@ namespace HotelTycoon.Tests
 			Run(item, "hover " + At(x, z), "click " + At(x, z), "key escape");
 		}
 
+		public const string HireWorker = "click 390 560", HireReceptionist = "click 390 600", HireCook = "click 390 640", HireCleaner = "click 390 680";
+		public const string Food = "click 1167 202", CleanerThings = "click 1167 232", Drinks = "click 1167 262";
+
+		// Manage hotel -> Supplies, then the supplies given.
+		public void Buy(params string[] supplies)
+		{
+			Run("key m", "click 1167 232");
+			Run(supplies);
+			Run("key escape");
+		}
+
+		// The staff panel of the bottom bar, then its hire buttons.
+		public void Hire(params string[] staff)
+		{
+			Run("click 310 615");
+			Run(staff);
+			Run("click 310 615");
+		}
+
+		// Rooms -> Add room -> 1 -> Furniture, then the objects at the points (x, z, x, z ...) go into room 1.
+		public void FurnishRoom1(params float[] xz)
+		{
+			Run("key m", "click 1167 262", "click 1167 317", "click 1107 195", "click 1167 202");
+			for (int i = 0; i < xz.Length; i += 2) Run("hover " + At(xz[i], xz[i + 1]), "click " + At(xz[i], xz[i + 1]));
+			Run("key escape");
+		}
+
 		// A new game from the menu.
 		public static Game New()
 		{

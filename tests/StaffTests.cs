@@ -7,8 +7,6 @@ namespace HotelTycoon.Tests
 	// Issue 8: the staff at work, and what the objects show of themselves.
 	public class StaffTests
 	{
-		const string StaffPanel = "click 310 615", HireWorker = "click 390 560", HireReceptionist = "click 390 600", HireCook = "click 390 640", HireCleaner = "click 390 680";
-
 		static Game Start()
 		{
 			Game game = Game.New();
@@ -16,29 +14,7 @@ namespace HotelTycoon.Tests
 			return game;
 		}
 
-		static void Buy(Game game, params string[] supplies)
-		{
-			game.Run("key m", "click 1167 232");
-			game.Run(supplies);
-			game.Run("key escape");
-		}
-
-		static void Hire(Game game, params string[] staff)
-		{
-			game.Run(StaffPanel);
-			game.Run(staff);
-			game.Run(StaffPanel);
-		}
-
 		static T Script<T>(string tag) where T : Component { return GameObject.FindGameObjectWithTag(tag).GetComponent<T>(); }
-
-		// Rooms -> Add room -> 1 -> Furniture, then the objects at the points are clicked into room 1.
-		static void FurnishRoom1(Game game, params float[] xz)
-		{
-			game.Run("key m", "click 1167 262", "click 1167 317", "click 1107 195", "click 1167 202");
-			for (int i = 0; i < xz.Length; i += 2) game.Run("hover " + Game.At(xz[i], xz[i + 1]), "click " + Game.At(xz[i], xz[i + 1]));
-			game.Run("key escape");
-		}
 
 		[Fact]
 		public void AReceptionistTakesTheFreeDeskAndTheReceptionSounds()
@@ -48,7 +24,7 @@ namespace HotelTycoon.Tests
 			AudioSource sound = Script<Reception>("Object").GetComponent<AudioSource>();
 			game.Run("wait 0.1");
 			Assert.True(sound.mute);
-			Hire(game, HireReceptionist);
+			game.Hire(Game.HireReceptionist);
 			game.Run("wait 8");
 			Assert.NotNull(GameObject.FindGameObjectWithTag("OcuppiedReceptionistDesk"));
 			Assert.Null(GameObject.FindGameObjectWithTag("FreeReceptionistDesk"));
@@ -63,8 +39,8 @@ namespace HotelTycoon.Tests
 			game.Place(Game.Restaurant, "click 390 310", 4, 4);
 			game.Place(Game.Restaurant, "click 290 310", 6, 4);
 			game.Place(Game.Restaurant, "click 190 430", 8, 4);
-			Buy(game, "click 1167 202");
-			Hire(game, HireCook, HireWorker);
+			game.Buy(Game.Food);
+			game.Hire(Game.HireCook, Game.HireWorker);
 			game.Run("wait 1");
 			Assert.NotNull(GameObject.Find("EmptyFridge"));
 			game.Run("wait 60");
@@ -85,9 +61,9 @@ namespace HotelTycoon.Tests
 			Game game = Start();
 			game.Place(Game.Workers, "click 90 310", 2, -2);
 			game.Place(Game.Rooms, "click 90 310", 6, -2);
-			FurnishRoom1(game, 6, -2);
-			Buy(game, "click 1167 232");
-			Hire(game, HireCleaner, HireWorker);
+			game.FurnishRoom1(6, -2);
+			game.Buy(Game.CleanerThings);
+			game.Hire(Game.HireCleaner, Game.HireWorker);
 			GameObject.Find("Bed 1").name = "Dirty 1"; // as a guest leaves it
 			game.Run("wait 20");
 			Assert.NotNull(GameObject.Find("CleanerShelf 1"));
@@ -103,15 +79,15 @@ namespace HotelTycoon.Tests
 			Game game = Start();
 			game.Place(Game.CommonRoom, "click 90 310", 6, -2);
 			game.Place(Game.Restaurant, "click 290 310", 6, 2);
-			Buy(game, "click 1167 262", "click 1167 202");
-			Hire(game, HireWorker);
+			game.Buy(Game.Drinks, Game.Food);
+			game.Hire(Game.HireWorker);
 			game.Run("wait 150");
 			Assert.Equal(20, GameObject.Find("VendingMachine").GetComponent<VendingMachine>().remainingDrinks);
 			Assert.Equal(10 - 4, Script<Drinks>("Drinks").drinks);
 			Assert.Equal(50, GameObject.Find("Fridge").GetComponent<Fridge>().remainingFood);
 			Assert.Null(GameObject.FindGameObjectWithTag("FoodBox"));
 			Assert.NotNull(GameObject.Find("Free worker"));
-			Buy(game, "click 1167 202");
+			game.Buy(Game.Food);
 			Assert.Equal(new Vector3(-6, 0, 4), GameObject.FindGameObjectWithTag("FoodBox").transform.position); // the second place, the empty box's
 
 			// A mini fridge wants more than the box holds: the worker is let go when it is empty.
@@ -136,8 +112,8 @@ namespace HotelTycoon.Tests
 			Assert.Equal("Food", storage.StorageType);
 			game.Run("click 640 372", "click 725 350");
 			Assert.Equal("Drinks", storage.StorageType);
-			Buy(game, "click 1167 262");
-			Hire(game, HireWorker);
+			game.Buy(Game.Drinks);
+			game.Hire(Game.HireWorker);
 			game.Run("wait 20");
 			Assert.True(storage.hasThings);
 			GameObject box = GameObject.Find("OnStoragePlaceDrinks");
@@ -155,7 +131,7 @@ namespace HotelTycoon.Tests
 			game.Place(Game.Decoration, "click 90 310", 6, 2);
 			game.Place(Game.Decoration, "click 90 430", 8, 2);
 			game.Place(Game.Rooms, "click 390 430", 2, -2);
-			FurnishRoom1(game, 2, -2);
+			game.FurnishRoom1(2, -2);
 			VendingMachine vending = GameObject.Find("EmptyVendingMachine").GetComponent<VendingMachine>();
 			vending.remainingDrinks = 7;
 			game.Run("hover " + Game.At(2, 2));

@@ -5,14 +5,14 @@ public class DoorOpenClose : MonoBehaviour {
 	public GameObject ClosedDoor; //Closed door, closes when you collide with it
 	
 	private void OnTriggerEnter(Collider other) { //When you collide with the door
-		if(other.tag == "Civilian" || other.tag == "Cooker" || other.tag == "Worker" || other.tag == "Cleaner" || other.tag == "Receptionist"){ //Makes the door enabled
+		if(other.tag == "Guest" || other.tag == "Cooker" || other.tag == "Worker" || other.tag == "Cleaner" || other.tag == "Receptionist"){ //Makes the door enabled
 			OpenDoor.SetActive(true); //Enables the open door
 			ClosedDoor.SetActive(false); //Disables the closed door
 		}
 	}
 	
 	private void OnTriggerExit(Collider other) { //When you leave the door collision
-		if(other.tag == "Civilian" || other.tag == "Cooker" || other.tag == "Worker" || other.tag == "Cleaner" || other.tag == "Receptionist"){ //Makes the door disabled
+		if(other.tag == "Guest" || other.tag == "Cooker" || other.tag == "Worker" || other.tag == "Cleaner" || other.tag == "Receptionist"){ //Makes the door disabled
 			OpenDoor.SetActive(false); //Disables the open door
 			ClosedDoor.SetActive(true); //Enables the closed door
 		}

@@ -1,0 +1,183 @@
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+namespace HotelTycoon.Tests
+{
+	// Issue 7: guests arrive, check in, stay, pay and leave.
+	public class GuestTests
+	{
+		// A reception at (0, -4), room 1 (bed, toilet, shower) at z = 4, a kitchen and restaurant, a vending machine;
+		// food and drinks bought, a cook, a receptionist and a worker hired, the hotel open.
+		static Game Hotel(bool receptionist = true, bool toilet = true)
+		{
+			Game game = Game.New();
+			game.Run("key t");
+			game.Place(Game.Workers, "click 190 310", 0, -4);
+			game.Place(Game.Rooms, "click 90 310", 6, 4);
+			if (toilet) game.Place(Game.Rooms, "click 390 310", 8, 4);
+			game.Place(Game.Rooms, "click 90 430", 9, 4);
+			game.Place(Game.Restaurant, "click 190 430", 4, 0);
+			game.Place(Game.Restaurant, "click 390 310", 2, 0);
+			game.Place(Game.Restaurant, "click 290 310", 0, 0);
+			game.Place(Game.Restaurant, "click 90 310", 6, -2);
+			game.Place(Game.CommonRoom, "click 90 310", 8, -2);
+			game.FurnishRoom1(6, 4, 8, 4, 9, 4);
+			game.Buy(Game.Food, Game.Drinks);
+			game.Hire(Game.HireCook, Game.HireWorker);
+			if (receptionist) game.Hire(Game.HireReceptionist);
+			game.Run("key m", "click 1167 202", "key escape");
+			return game;
+		}
+
+		static GameObject[] Guests() { return GameObject.FindGameObjectsWithTag("Guest"); }
+
+		// Runs frames until the condition holds, for at most the given seconds of game time.
+		static bool WaitFor(Game game, float seconds, System.Func<bool> condition)
+		{
+			for (int frames = (int)(seconds / 0.02f); frames > 0 && !condition(); frames--) game.Run("wait 0.02");
+			return condition();
+		}
+
+		[Fact]
+		public void GuestsArriveByDayWhileTheHotelIsOpen()
+		{
+			Game game = Game.New();
+			TimeSystem.hour = 7;
+			game.Run("wait 150");
+			Assert.Empty(Guests());
+
+			game.Run("key t", "key m", "click 1167 202", "key escape");
+			TimeSystem.hour = 20.1f;
+			game.Run("wait 90");
+			Assert.Empty(Guests());
+
+			TimeSystem.hour = 7;
+			Assert.True(WaitFor(game, 140, () => Guests().Length > 0));
+			GameObject guest = Assert.Single(Guests());
+			Assert.Equal("Guest", guest.name);
+			Assert.Equal(new Vector3(-6, 0, -6), guest.transform.position);
+			Assert.InRange(CivilianSpawner.spawnTime, 100, 140);
+		}
+
+		[Fact]
+		public void AGuestChecksInAtTheReceptionAndGetsTheFreeRoom()
+		{
+			Game game = Hotel();
+			TimeSystem.hour = 7;
+			Assert.True(WaitFor(game, 140, () => GameObject.Find("Guest 1") != null));
+			Guest guest = GameObject.Find("Guest 1").GetComponent<Guest>();
+			Assert.True(guest.enabled);
+			Assert.False(guest.GetComponent<NewGuest>().enabled);
+			Assert.Equal(1, guest.GuestRoom);
+			Assert.Equal(1, vars.totalGuests);
+			Assert.Contains("label 260,640,100,50 1\n", game.Screen());
+		}
+
+		[Fact]
+		public void WithNoReceptionistOrNoFreeBedTheGuestLeaves()
+		{
+			Game game = Hotel(receptionist: false);
+			TimeSystem.hour = 7;
+			Assert.True(WaitFor(game, 140, () => Guests().Length > 0));
+			LeavingGuest leaving = Guests()[0].GetComponent<LeavingGuest>();
+			Assert.True(WaitFor(game, 30, () => leaving.enabled));
+			Assert.True(WaitFor(game, 10, () => Guests().Length == 0));
+			Assert.Equal(0, vars.totalGuests);
+
+			Game full = Hotel();
+			GameObject.Find("Bed 1").name = "Dirty 1";
+			TimeSystem.hour = 7;
+			Assert.True(WaitFor(full, 140, () => Guests().Length > 0));
+			Assert.True(WaitFor(full, 30, () => Guests().Length == 0 || Guests()[0].GetComponent<LeavingGuest>().enabled));
+			Assert.Null(GameObject.Find("Guest 1"));
+		}
+
+		[Fact]
+		public void AGuestDrinksWashesEatsAndSleeps()
+		{
+			Game game = Hotel();
+			TimeSystem.hour = 7;
+			Assert.True(WaitFor(game, 140, () => GameObject.Find("Guest 1") != null));
+			Guest guest = GameObject.Find("Guest 1").GetComponent<Guest>();
+			guest.breakfast = guest.eat = guest.dinner = 0; // no meal yet
+			game.Run("hover " + Game.At(guest.transform.position.x, guest.transform.position.z));
+			string window = game.Screen();
+			foreach (string text in new[] { "Guest room 1", "Going to the room", "Will give ", "The guest is very happy.", "Will stay " }) Assert.Contains(text, window);
+			double moneyBefore = vars.money;
+			Assert.True(WaitFor(game, 60, () => guest.LastEvent == "Drink"));
+			Assert.Equal(moneyBefore + 10, vars.money);
+			Assert.True(WaitFor(game, 120, () => guest.LastEvent == "Going to the toilet"));
+			Assert.True(GameObject.Find("Toilet 1").GetComponent<AudioSource>().isPlaying);
+			Assert.True(WaitFor(game, 120, () => guest.GuestMode == "In the shower"));
+			Assert.True(GameObject.Find("Shower 1").GetComponent<AudioSource>().isPlaying);
+
+			guest.breakfast = (int)TimeSystem.hour;
+			Assert.True(WaitFor(game, 60, () => guest.GuestMode == "Eating"));
+			Assert.Equal("OcuppiedChair2", guest.Chair.tag);
+			game.Run("wait 0.04");
+			Assert.True(guest.Chair.Find("Dish").gameObject.activeSelf);
+			Assert.True(WaitFor(game, 20, () => guest.LastEvent == "Eat"));
+
+			guest.breakfast = 0;
+			guest.dinner = 20;
+			TimeSystem.hour = 23;
+			Assert.True(WaitFor(game, 30, () => guest.GuestMode == "Sleeping"));
+			game.Run("wait 0.04");
+			Assert.True(GameObject.Find("Bed 1").GetComponent<ObjectInfo>().SleptGuest.activeSelf);
+		}
+
+		[Fact]
+		public void OnItsLeavingDayTheGuestPaysAndLeaves()
+		{
+			Game game = Hotel();
+			TimeSystem.hour = 7;
+			Assert.True(WaitFor(game, 140, () => GameObject.Find("Guest 1") != null));
+			Guest guest = GameObject.Find("Guest 1").GetComponent<Guest>();
+			game.Run("wait 1");
+			double money = vars.money;
+			float prestige = vars.Prestige;
+			vars.day = guest.leavingDay;
+			TimeSystem.hour = guest.leavingHour;
+			game.Run("wait 0.02");
+			Assert.Equal(money + (20 + 10 * prestige - guest.MadCounter) * guest.totalDays, vars.money, 3);
+			Assert.Equal(prestige + 0.01f, vars.Prestige, 4);
+			Assert.NotNull(GameObject.Find("Dirty 1"));
+			Assert.Equal(0, vars.totalGuests);
+			Assert.True(WaitFor(game, 30, () => Guests().Length == 0));
+		}
+
+		[Fact]
+		public void AnAngryGuestLeavesEarlyWithoutPaying()
+		{
+			Game game = Hotel(toilet: false);
+			TimeSystem.hour = 7;
+			Assert.True(WaitFor(game, 140, () => GameObject.Find("Guest 1") != null));
+			Guest guest = GameObject.Find("Guest 1").GetComponent<Guest>();
+			guest.breakfast = guest.eat = guest.dinner = 0;
+			float prestige = vars.Prestige = 1.5f;
+			Assert.True(WaitFor(game, 300, () => !guest.enabled));
+			double money = vars.money;
+			Assert.True(guest.MadCounter > 25);
+			Assert.Equal(prestige - 0.005f, vars.Prestige, 4);
+			Assert.True(guest.GetComponent<LeavingGuest>().enabled);
+			Assert.NotNull(GameObject.Find("Dirty 1"));
+			Assert.True(WaitFor(game, 30, () => Guests().Length == 0));
+			Assert.Equal(money, vars.money);
+		}
+
+		[Fact]
+		public void ADoorOpensForAGuestAndClosesBehindIt()
+		{
+			Game game = Hotel();
+			game.Run("click 100 605", "click 100 225", "click 200 300", "click 290 310", "hover " + Game.At(-2, -4), "click " + Game.At(-2, -4), "key escape");
+			DoorOpenClose door = GameObject.FindGameObjectsWithTag("Object").Select(o => o.GetComponent<DoorOpenClose>()).Single(d => d != null);
+			Assert.False(door.OpenDoor.activeSelf);
+			TimeSystem.hour = 7;
+			Assert.True(WaitFor(game, 140, () => door.OpenDoor.activeSelf));
+			Assert.False(door.ClosedDoor.activeSelf);
+			Assert.True(WaitFor(game, 5, () => !door.OpenDoor.activeSelf));
+			Assert.True(door.ClosedDoor.activeSelf);
+		}
+	}
+}

@@ -59,6 +59,7 @@ public class Guest : MonoBehaviour
 			GuestMode = PlayerPrefs.GetString(SaveGuestMode);
 			var SaveGuestRoom = "saveGuestRoom" + GuestID;
 			GuestRoom = PlayerPrefs.GetInt(SaveGuestRoom);
+			this.name = "Guest " + GuestRoom; //As in a new game: the room knows its guest by this name
 			var SaveGuestLastEvent = "saveLastEvent" + GuestID;
 			LastEvent = PlayerPrefs.GetString(SaveGuestLastEvent);
 			var SaveGuestBreakfast = "SaveGuestBreakfast" + GuestID;

@@ -9,7 +9,7 @@ namespace HotelTycoon.Tests
 	{
 		// A reception at (0, -4), room 1 (bed, toilet, shower) at z = 4, a kitchen and restaurant, a vending machine;
 		// food and drinks bought, a cook, a receptionist and a worker hired, the hotel open.
-		static Game Hotel(bool receptionist = true, bool toilet = true)
+		internal static Game Hotel(bool receptionist = true, bool toilet = true)
 		{
 			Game game = Game.New();
 			game.Run("key t");
@@ -33,7 +33,7 @@ namespace HotelTycoon.Tests
 		static GameObject[] Guests() { return GameObject.FindGameObjectsWithTag("Guest"); }
 
 		// Runs frames until the condition holds, for at most the given seconds of game time.
-		static bool WaitFor(Game game, float seconds, System.Func<bool> condition)
+		internal static bool WaitFor(Game game, float seconds, System.Func<bool> condition)
 		{
 			for (int frames = (int)(seconds / 0.02f); frames > 0 && !condition(); frames--) game.Run("wait 0.02");
 			return condition();

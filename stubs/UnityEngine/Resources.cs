@@ -43,7 +43,7 @@ namespace UnityEngine
 
 		public static void SetFloat(string key, float value) { Set(key, value); }
 
-		public static void SetString(string key, string value) { Set(key, value); }
+		public static void SetString(string key, string value) { Set(key, value ?? ""); }
 
 		public static int GetInt(string key) { return Get(key, "Int32")?.GetInt32() ?? 0; }
 

@@ -80,6 +80,7 @@ public class ObjectInfo : MonoBehaviour
 
             if (gameObject.name == "Dirty " + isInRoom) //If the name of the object is "Dirty X" then...
             {
+                isDirty = true; //Saved with the bed
                 BedSheets.SetActive(false); //Toggle off the bed sheets
                 SleptGuest.SetActive(false); //And the sleptGuest as well
                 //Let's find who's free to go
@@ -103,6 +104,7 @@ public class ObjectInfo : MonoBehaviour
                     Cleaner = null;
                 }
 
+                isDirty = false;
                 BedSheets.SetActive(true);
             }
         }

@@ -33,7 +33,7 @@ public class AIcooker : MonoBehaviour
 			int.TryParse(name, out numero);
 			string levelcl = "saveLevelcoo" + numero;
 			string mode = "saveCookerMode" + numero;
-			string Id = "saveCooker" + numero + "ID";
+			string Id = "SaveCooker" + numero + "ID";
 			level = PlayerPrefs.GetInt(levelcl);
 			CookerMode = PlayerPrefs.GetString(mode);
 			CookerID = PlayerPrefs.GetInt(Id);

@@ -191,7 +191,7 @@ public class Guest : MonoBehaviour
 			{
 				roomPrice += 14;
 			}
-			if (GameObject.Find("EmptyDrinkMachine " + vars.selectedRoom) || GameObject.Find("Minifridge " + vars.selectedRoom))
+			if (GameObject.Find("EmptyDrinkMachine " + GuestRoom) || GameObject.Find("Minifridge " + GuestRoom))
 			{
 				roomPrice += 30;
 			}

@@ -128,6 +128,20 @@ namespace HotelTycoon.Tests
 		}
 
 		[Fact]
+		public void TheGuestWindowCountsItsRoomsMinifridge()
+		{
+			Game game = Hotel();
+			game.Place(Game.Rooms, "click 190 310", 7, 5);
+			game.Run("key m", "click 1167 262", "click 1107 195", "click 1167 202", "hover " + Game.At(7, 5), "click " + Game.At(7, 5), "key escape");
+			Assert.NotNull(GameObject.Find("EmptyDrinkMachine 1"));
+			TimeSystem.hour = 7;
+			Assert.True(WaitFor(game, 140, () => GameObject.Find("Guest 1") != null));
+			Guest guest = GameObject.Find("Guest 1").GetComponent<Guest>();
+			game.Run("hover " + Game.At(guest.transform.position.x, guest.transform.position.z));
+			Assert.Contains("Will give " + (20 + 10 + 30) * guest.totalDays + "$", game.Screen());
+		}
+
+		[Fact]
 		public void OnItsLeavingDayTheGuestPaysAndLeaves()
 		{
 			Game game = Hotel();

@@ -30,6 +30,14 @@ namespace HotelTycoon.Tests
 			return game;
 		}
 
+		// The first guest to check in, from 07:00.
+		internal static Guest FirstGuest(Game game)
+		{
+			TimeSystem.hour = 7;
+			Assert.True(WaitFor(game, 140, () => GameObject.Find("Guest 1") != null));
+			return GameObject.Find("Guest 1").GetComponent<Guest>();
+		}
+
 		static GameObject[] Guests() { return GameObject.FindGameObjectsWithTag("Guest"); }
 
 		// Runs frames until the condition holds, for at most the given seconds of game time.
@@ -64,9 +72,7 @@ namespace HotelTycoon.Tests
 		public void AGuestChecksInAtTheReceptionAndGetsTheFreeRoom()
 		{
 			Game game = Hotel();
-			TimeSystem.hour = 7;
-			Assert.True(WaitFor(game, 140, () => GameObject.Find("Guest 1") != null));
-			Guest guest = GameObject.Find("Guest 1").GetComponent<Guest>();
+			Guest guest = FirstGuest(game);
 			Assert.True(guest.enabled);
 			Assert.False(guest.GetComponent<NewGuest>().enabled);
 			Assert.Equal(1, guest.GuestRoom);
@@ -97,9 +103,7 @@ namespace HotelTycoon.Tests
 		public void AGuestDrinksWashesEatsAndSleeps()
 		{
 			Game game = Hotel();
-			TimeSystem.hour = 7;
-			Assert.True(WaitFor(game, 140, () => GameObject.Find("Guest 1") != null));
-			Guest guest = GameObject.Find("Guest 1").GetComponent<Guest>();
+			Guest guest = FirstGuest(game);
 			guest.breakfast = guest.eat = guest.dinner = 0; // no meal yet
 			game.Run("hover " + Game.At(guest.transform.position.x, guest.transform.position.z));
 			string window = game.Screen();
@@ -134,9 +138,7 @@ namespace HotelTycoon.Tests
 			game.Place(Game.Rooms, "click 190 310", 7, 5);
 			game.Run("key m", "click 1167 262", "click 1107 195", "click 1167 202", "hover " + Game.At(7, 5), "click " + Game.At(7, 5), "key escape");
 			Assert.NotNull(GameObject.Find("EmptyDrinkMachine 1"));
-			TimeSystem.hour = 7;
-			Assert.True(WaitFor(game, 140, () => GameObject.Find("Guest 1") != null));
-			Guest guest = GameObject.Find("Guest 1").GetComponent<Guest>();
+			Guest guest = FirstGuest(game);
 			game.Run("hover " + Game.At(guest.transform.position.x, guest.transform.position.z));
 			Assert.Contains("Will give " + (20 + 10 + 30) * guest.totalDays + "$", game.Screen());
 		}
@@ -145,9 +147,7 @@ namespace HotelTycoon.Tests
 		public void OnItsLeavingDayTheGuestPaysAndLeaves()
 		{
 			Game game = Hotel();
-			TimeSystem.hour = 7;
-			Assert.True(WaitFor(game, 140, () => GameObject.Find("Guest 1") != null));
-			Guest guest = GameObject.Find("Guest 1").GetComponent<Guest>();
+			Guest guest = FirstGuest(game);
 			game.Run("wait 1");
 			double money = vars.money;
 			float prestige = vars.Prestige;
@@ -165,9 +165,7 @@ namespace HotelTycoon.Tests
 		public void AnAngryGuestLeavesEarlyWithoutPaying()
 		{
 			Game game = Hotel(toilet: false);
-			TimeSystem.hour = 7;
-			Assert.True(WaitFor(game, 140, () => GameObject.Find("Guest 1") != null));
-			Guest guest = GameObject.Find("Guest 1").GetComponent<Guest>();
+			Guest guest = FirstGuest(game);
 			guest.breakfast = guest.eat = guest.dinner = 0;
 			float prestige = vars.Prestige = 1.5f;
 			Assert.True(WaitFor(game, 300, () => !guest.enabled));

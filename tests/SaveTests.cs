@@ -68,8 +68,7 @@ namespace HotelTycoon.Tests
 			game.Run("click 205 605", "click 664 191", "click 842 271", "click 205 605");
 			TimeSystem.hour = 23.9f;
 			game.Run("wait 1");
-			TimeSystem.hour = 7;
-			Assert.True(GuestTests.WaitFor(game, 140, () => GameObject.Find("Guest 1") != null));
+			GuestTests.FirstGuest(game);
 			Assert.True(GuestTests.WaitFor(game, 60, () => GameObject.FindGameObjectWithTag("Object").GetComponent<StoragePlace>() == null && All<StoragePlace>("Object").Any(p => p != null && p.hasThings)));
 			Assert.Equal("", game.Run(Save));
 			List<string> saved = State();
@@ -97,8 +96,7 @@ namespace HotelTycoon.Tests
 		public void ALoadedGuestStillHoldsItsRoom()
 		{
 			Game game = GuestTests.Hotel();
-			TimeSystem.hour = 7;
-			Assert.True(GuestTests.WaitFor(game, 140, () => GameObject.Find("Guest 1") != null));
+			GuestTests.FirstGuest(game);
 			game.Run(Save);
 			Game loaded = Load(game);
 			Assert.NotNull(GameObject.Find("Guest 1"));

@@ -7,7 +7,7 @@ namespace UnityEngine
 	public enum KeyCode
 	{
 		None, A, B, C, D, E, F, G, H, I, J, K, L, M, N, O, P, Q, R, S, T, U, V, W, X, Y, Z,
-		Escape, Space, Return, UpArrow, DownArrow, LeftArrow, RightArrow, LeftShift, RightShift, LeftControl, RightControl
+		Escape, UpArrow, DownArrow, LeftArrow, RightArrow, LeftShift, RightShift, LeftControl, RightControl
 	}
 
 	public static class Input

@@ -38,8 +38,6 @@ namespace UnityEngine
 			return (float)System.Math.Sqrt(d.x * d.x + d.y * d.y + d.z * d.z);
 		}
 
-		public static implicit operator Vector2(Vector3 v) { return new Vector2(v.x, v.y); }
-
 		public override string ToString() { return "(" + x + ", " + y + ", " + z + ")"; }
 	}
 

@@ -4,7 +4,7 @@ namespace UnityEngine.AI
 {
 	public class NavMeshAgent : Behaviour
 	{
-		public float speed = 3.5f;
+		const float speed = 3.5f; // units a second of game time
 		Vector3 target;
 		bool hasPath;
 

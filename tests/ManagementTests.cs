@@ -110,6 +110,8 @@ namespace HotelTycoon.Tests
 			foreach (string text in new[] { "Cook", "Free cooker", "20€ / day", "Level 1", "Fire", "Promote" }) Assert.Contains(text, window);
 			for (int i = 0; i < 4; i++) game.Run(Promote);
 			Assert.Equal(4, GameObject.FindGameObjectWithTag("Cooker").GetComponent<AIcooker>().level);
+			game.Run("wait 0.02");
+			Assert.Equal(10, GameObject.FindGameObjectWithTag("Cooker").GetComponent<AIcooker>().TimeToCook);
 			Assert.Equal(35, vars.cookersMoneyPerHour);
 			window = game.Run("wait 0.02", "screen");
 			Assert.Contains("Max level", window);

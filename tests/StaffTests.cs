@@ -43,6 +43,7 @@ namespace HotelTycoon.Tests
 			game.Hire(Game.HireCook, Game.HireWorker);
 			game.Run("wait 1");
 			Assert.NotNull(GameObject.Find("EmptyFridge"));
+			Assert.Equal(20, Script<AIcooker>("Cooker").TimeToCook);
 			game.Run("wait 60");
 			RestaurantBar bar = GameObject.Find("RestaurantBar").GetComponent<RestaurantBar>();
 			Assert.InRange(bar.remainingFood, 1, 5);

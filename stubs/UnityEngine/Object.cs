@@ -95,22 +95,21 @@ namespace UnityEngine
 			return components.FirstOrDefault(c => c.GetType().Name == type);
 		}
 
-		internal static IEnumerable<GameObject> Live { get { return Engine.objects.Where(o => o.InScene && o.activeInHierarchy).ToList(); } }
+		// The active objects of the loaded scene, in the order they were made.
+		internal static IEnumerable<GameObject> Live { get { return Engine.objects.Where(o => o.InScene && o.activeInHierarchy); } }
 
-		public static GameObject Find(string name) { return Engine.objects.FirstOrDefault(o => o.name == name && o.InScene && o.activeInHierarchy); }
+		public static GameObject Find(string name) { return Live.FirstOrDefault(o => o.name == name); }
 
-		public static GameObject FindGameObjectWithTag(string tag) { return Engine.objects.FirstOrDefault(o => o.tag == tag && o.InScene && o.activeInHierarchy); }
+		public static GameObject FindGameObjectWithTag(string tag) { return Live.FirstOrDefault(o => o.tag == tag); }
 
 		public static GameObject[] FindGameObjectsWithTag(string tag) { return Live.Where(o => o.tag == tag).ToArray(); }
 	}
 
 	public class Component : Object
 	{
-		internal GameObject gameObjectRef;
+		internal override bool IsDead { get { return destroyed || gameObject is null || gameObject.destroyed; } }
 
-		internal override bool IsDead { get { return destroyed || gameObjectRef is null || gameObjectRef.destroyed; } }
-
-		public GameObject gameObject { get { return gameObjectRef; } internal set { gameObjectRef = value; } }
+		public GameObject gameObject { get; internal set; }
 
 		public Transform transform { get { return gameObject.transform; } }
 

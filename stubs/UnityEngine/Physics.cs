@@ -111,7 +111,7 @@ namespace UnityEngine
 
 		internal static Collider[] Colliders()
 		{
-			return Engine.objects.Where(o => o.InScene && o.activeInHierarchy).SelectMany(o => o.components.OfType<Collider>()).Where(c => c.enabled).ToArray();
+			return GameObject.Live.SelectMany(o => o.components.OfType<Collider>()).Where(c => c.enabled).ToArray();
 		}
 	}
 }

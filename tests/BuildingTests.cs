@@ -7,7 +7,7 @@ namespace HotelTycoon.Tests
 	// Issue 5: walls, floors, furniture, delete and move, played from a new game with the mouse on the plot.
 	public class BuildingTests
 	{
-		const string BuildMode = "click 100 605", Structure = "click 100 225", Furniture = "click 220 225";
+		const string BuildMode = "click 100 605", Furniture = "click 220 225";
 		const string Walls = "click 200 300", Floors = "click 200 395", FirstItem = "click 90 310";
 		const string DeleteStructure = "click 505 520", DeleteObjects = "click 505 570", MoveTool = "click 505 620";
 

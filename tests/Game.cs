@@ -49,14 +49,15 @@ namespace HotelTycoon.Tests
 		// GUI pixels over the world point (x, z) with the camera where a new game puts it.
 		public static string At(float x, float z) { return (640 + 40 * x) + " " + (360 - 40 * z); }
 
-		// Furniture sections, from the FURNITURE tab.
-		public static readonly string[] Workers = { "click 200 300", "click 200 300" }, CommonRoom = { "click 200 300", "click 200 395" },
-			Rooms = { "click 200 395" }, Restaurant = { "click 200 485" }, Decoration = { "click 200 665" };
+		// The build panel's tabs and sections, from BUILD MODE.
+		public static readonly string[] Workers = { "click 220 225", "click 200 300", "click 200 300" }, CommonRoom = { "click 220 225", "click 200 300", "click 200 395" },
+			Rooms = { "click 220 225", "click 200 395" }, Restaurant = { "click 220 225", "click 200 485" }, Decoration = { "click 220 225", "click 200 665" },
+			Walls = { "click 100 225", "click 200 300" }, Floors = { "click 100 225", "click 200 395" };
 
-		// Buys the item of a furniture section and places it at (x, z), from and back to the default mode.
+		// Picks the item of a build section and places it at (x, z), from and back to the default mode.
 		public void Place(string[] section, string item, float x, float z)
 		{
-			Run("click 100 605", "click 220 225");
+			Run("click 100 605");
 			Run(section);
 			Run(item, "hover " + At(x, z), "click " + At(x, z), "key escape");
 		}

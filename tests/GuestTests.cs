@@ -182,7 +182,7 @@ namespace HotelTycoon.Tests
 		public void ADoorOpensForAGuestAndClosesBehindIt()
 		{
 			Game game = Hotel();
-			game.Run("click 100 605", "click 100 225", "click 200 300", "click 290 310", "hover " + Game.At(-2, -4), "click " + Game.At(-2, -4), "key escape");
+			game.Place(Game.Walls, "click 290 310", -2, -4);
 			DoorOpenClose door = GameObject.FindGameObjectsWithTag("Object").Select(o => o.GetComponent<DoorOpenClose>()).Single(d => d != null);
 			Assert.False(door.OpenDoor.activeSelf);
 			TimeSystem.hour = 7;

@@ -7,11 +7,8 @@ namespace HotelTycoon.Tests
 	public class ManagementTests
 	{
 		const string OpenClose = "click 1167 202", Supplies = "click 1167 232", Rooms = "click 1167 262";
-		const string Food = "click 1167 202", CleanerThings = "click 1167 232", Drinks = "click 1167 262";
 		const string AddRoom = "click 1167 317", Furniture = "click 1167 202", Back = "click 1167 332", Room1 = "click 1107 195";
-		const string StaffPanel = "click 310 615", HireWorker = "click 390 560", HireReceptionist = "click 390 600", HireCook = "click 390 640", HireCleaner = "click 390 680";
 		const string Fire = "click 640 397", Promote = "click 640 432", CloseWindow = "click 725 275";
-
 
 		[Fact]
 		public void TheHotelOpensAndClosesFromTheManagementWindow()
@@ -35,12 +32,12 @@ namespace HotelTycoon.Tests
 		public void SuppliesFillTheFourStorePlacesWhileTheMoneyLasts()
 		{
 			Game game = Game.New();
-			game.Run("key t", "key m", Supplies, Food, CleanerThings, Drinks, Drinks);
+			game.Run("key t", "key m", Supplies, Game.Food, Game.CleanerThings, Game.Drinks, Game.Drinks);
 			Assert.Equal(10000 - 250 - 300 - 200 - 200, vars.money);
 			Assert.Equal(new Vector3(-7, 0, 4), GameObject.FindGameObjectWithTag("FoodBox").transform.position);
 			Assert.Single(GameObject.FindGameObjectsWithTag("CleanerThings"));
 			Assert.Equal(2, GameObject.FindGameObjectsWithTag("Drinks").Length);
-			game.Run(Food);
+			game.Run(Game.Food);
 			Assert.Equal(10000 - 950, vars.money);
 
 			game.Run("hover " + Game.At(-7, 4));
@@ -50,7 +47,7 @@ namespace HotelTycoon.Tests
 
 			Game poor = Game.New();
 			vars.money = 249;
-			poor.Run("key t", "key m", Supplies, Food);
+			poor.Run("key t", "key m", Supplies, Game.Food);
 			Assert.Null(GameObject.FindGameObjectWithTag("FoodBox"));
 			Assert.Equal(249, vars.money);
 		}
@@ -89,7 +86,9 @@ namespace HotelTycoon.Tests
 		public void HiredStaffAppearAtTheEntranceAndSetToWork()
 		{
 			Game game = Game.New();
-			game.Run("key t", StaffPanel, HireWorker, HireReceptionist, HireCook, HireCleaner, "wait 1");
+			game.Run("key t");
+			game.Hire(Game.HireWorker, Game.HireReceptionist, Game.HireCook, Game.HireCleaner);
+			game.Run("click 310 615", "wait 1");
 			Assert.Equal(10000 - 5 - 20 - 15 - 10, vars.money);
 			string panel = game.Screen();
 			Assert.Contains("button 260,590,100,50 4", panel);
@@ -105,7 +104,9 @@ namespace HotelTycoon.Tests
 		public void TheStaffWindowPromotesAndFires()
 		{
 			Game game = Game.New();
-			game.Run("key t", StaffPanel, HireCook, StaffPanel, "hover " + Game.At(-6, -7), "click " + Game.At(-6, -7));
+			game.Run("key t");
+			game.Hire(Game.HireCook);
+			game.Run("hover " + Game.At(-6, -7), "click " + Game.At(-6, -7));
 			string window = game.Screen();
 			foreach (string text in new[] { "Cook", "Free cooker", "20€ / day", "Level 1", "Fire", "Promote" }) Assert.Contains(text, window);
 			for (int i = 0; i < 4; i++) game.Run(Promote);
@@ -124,7 +125,8 @@ namespace HotelTycoon.Tests
 			Assert.Equal(0, vars.totalCookers);
 			Assert.Equal(35 - (6 + 4 * 9), vars.cookersMoneyPerHour);
 
-			game.Run(StaffPanel, HireCleaner, StaffPanel, "hover " + Game.At(-6, -7), "click " + Game.At(-6, -7), Promote, "wait 0.02");
+			game.Hire(Game.HireCleaner);
+			game.Run("hover " + Game.At(-6, -7), "click " + Game.At(-6, -7), Promote, "wait 0.02");
 			Assert.Contains("Level 2", game.Screen());
 			Assert.Equal(15 + 4, vars.cleanersMoneyPerHour);
 		}

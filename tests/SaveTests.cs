@@ -59,7 +59,7 @@ namespace HotelTycoon.Tests
 		{
 			Game game = GuestTests.Hotel();
 			game.Run("click 100 605", "click 100 225", "click 200 300", "click 90 310", "hover " + Game.At(3, -5), "key r", "click " + Game.At(3, -5), "key escape");
-			game.Run("click 100 605", "click 100 225", "click 200 395", "click 90 310", "hover " + Game.At(3, -3), "click " + Game.At(3, -3), "key escape");
+			game.Place(Game.Floors, "click 90 310", 3, -3);
 			game.Place(Game.Workers, "click 290 310", -1, 5);
 			game.Place(Game.Workers, "click 90 310", 2, -2);
 			game.Buy(Game.Food, Game.CleanerThings);

@@ -123,12 +123,20 @@ namespace HotelTycoon.Tests
 			game.Run("click " + Game.At(-6, -7), Fire, "wait 2");
 			Assert.Null(GameObject.FindGameObjectWithTag("Cooker"));
 			Assert.Equal(0, vars.totalCookers);
-			Assert.Equal(35 - (6 + 4 * 9), vars.cookersMoneyPerHour);
+			Assert.Equal(0, vars.cookersMoneyPerHour);
 
+			// Issue 13: firing takes off the wage that hiring and promoting added, for each kind of staff.
 			game.Hire(Game.HireCleaner);
 			game.Run("hover " + Game.At(-6, -7), "click " + Game.At(-6, -7), Promote, "wait 0.02");
 			Assert.Contains("Level 2", game.Screen());
 			Assert.Equal(15 + 4, vars.cleanersMoneyPerHour);
+			game.Run(Fire, "wait 2");
+			game.Hire(Game.HireReceptionist);
+			game.Run("click " + Game.At(-6, -7), Fire, "wait 2");
+			game.Hire(Game.HireWorker);
+			game.Run("wait 3", "click " + Game.At(-6, 3), Fire, "wait 10");
+			Assert.Empty(GameObject.FindGameObjectsWithTag("Worker"));
+			Assert.Equal(new[] { 0, 0, 0, 0 }, new[] { vars.workersMoneyPerHour, vars.receptionistsMoneyPerHour, vars.cookersMoneyPerHour, vars.cleanersMoneyPerHour });
 		}
 	}
 }

@@ -186,7 +186,7 @@ public class AIcleaner : MonoBehaviour
 				transform.rotation = rotation;
 				if (distance <= minDist)
 				{
-					vars.cleanersMoneyPerHour -= 5 + (level*7);
+					vars.cleanersMoneyPerHour -= 11 + (level*4);
 					vars.totalCleaners -= 1;
 					Destroy(gameObject);
 					if (InformationWindow)

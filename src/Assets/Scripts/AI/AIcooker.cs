@@ -213,7 +213,7 @@ public class AIcooker : MonoBehaviour
 				transform.rotation = rotation;
 				if (distance <= minDist)
 				{
-					vars.cookersMoneyPerHour -= 6 + (level*9);
+					vars.cookersMoneyPerHour -= 15 + (level*5);
 					vars.totalCookers -= 1;
 					Destroy(gameObject);
 					if (InformationWindow)

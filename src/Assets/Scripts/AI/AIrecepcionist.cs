@@ -123,7 +123,7 @@ public class AIrecepcionist : MonoBehaviour
 				transform.rotation = rotation;
 				if (distance <= minDist)
 				{
-					vars.receptionistsMoneyPerHour -= 20;
+					vars.receptionistsMoneyPerHour -= 25;
 					vars.totalReceptionists -= 1;
 					Destroy(gameObject);
 					if (InformationWindow)

@@ -456,7 +456,7 @@ public class AIsimpleworker : MonoBehaviour {
 				Quaternion rotation = Quaternion.LookRotation(new Vector3(diff.x, 0, diff.z));
 				transform.rotation = rotation;
 				if(dist <= minDist){
-					vars.workersMoneyPerHour -= 8;
+					vars.workersMoneyPerHour -= 10;
 					vars.totalSimpleworkers -= 1;
 					Destroy (gameObject);
 					if(InformationWindow == true){

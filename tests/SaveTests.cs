@@ -9,7 +9,7 @@ namespace HotelTycoon.Tests
 	// Issue 9: Ctrl+S, then Load game in a new run.
 	public class SaveTests
 	{
-		const string Save = "key leftcontrol s", LoadGame = "click 640 470";
+		const string Save = "key leftcontrol s", LoadGame = "click 640 470", Fire = "click 640 397", Promote = "click 640 432", CloseWindow = "click 725 275";
 
 		static string F(float v) { return v.ToString("0.##", CultureInfo.InvariantCulture); }
 
@@ -79,6 +79,11 @@ namespace HotelTycoon.Tests
 
 			Game loaded = Load(game);
 			Assert.Equal(string.Join("\n", saved), string.Join("\n", State()));
+
+			// Issue 14: the loaded game saves again, whole, with the box on its storage place.
+			Assert.Equal("", loaded.Run(Save));
+			Load(loaded);
+			Assert.Equal(string.Join("\n", saved), string.Join("\n", State()));
 		}
 
 		[Fact]
@@ -88,8 +93,45 @@ namespace HotelTycoon.Tests
 			game.Run("key t");
 			game.Hire(Game.HireCook, Game.HireCook);
 			game.Run(Save);
-			Load(game);
+			Game loaded = Load(game);
 			Assert.Equal(new[] { 1, 2 }, All<AIcooker>("Cooker").Select(c => c.CookerID).OrderBy(i => i));
+
+			// Issue 14: a cook kept after another was fired keeps its level and mode; a cook hired after the load gets a new id.
+			loaded.Run("click " + Game.At(-6, -7), Fire, "wait 2", "click " + Game.At(-6, -7), Promote, CloseWindow, Save);
+			loaded = Load(loaded);
+			AIcooker kept = Assert.Single(All<AIcooker>("Cooker"));
+			Assert.Equal((2, "Free cooker"), (kept.level, kept.CookerMode));
+			loaded.Hire(Game.HireCook);
+			loaded.Run("wait 0.02");
+			Assert.Equal(new[] { 2, 3 }, All<AIcooker>("Cooker").Select(c => c.CookerID).OrderBy(i => i));
+		}
+
+		[Fact]
+		public void ACleanerKeptAfterAnotherWasFiredKeepsItsId()
+		{
+			Game game = Game.New();
+			game.Run("key t");
+			game.Hire(Game.HireCleaner, Game.HireCleaner);
+			game.Run("click " + Game.At(-6, -7), Fire, "wait 2", Save);
+			int id = Assert.Single(All<AIcleaner>("Cleaner")).CleanerID;
+			Game loaded = Load(game);
+			Assert.Equal(id, Assert.Single(All<AIcleaner>("Cleaner")).CleanerID);
+			loaded.Run("click " + Game.At(-6, -7), "wait 0.02");
+			Assert.Contains("Cleaner " + id, loaded.Screen());
+		}
+
+		[Fact]
+		public void NoGuestArrivesAtNightAfterALoad()
+		{
+			Game game = Game.New();
+			game.Run("key t", "key m", "click 1167 202", "key escape");
+			TimeSystem.hour = 3;
+			CivilianSpawner.time = 130; // the day's count, near a spawn time drawn by FixedUpdate (100 to 140)
+			CivilianSpawner.spawnTime = 139;
+			game.Run(Save);
+			Game loaded = Load(game);
+			loaded.Run("wait 5");
+			Assert.Empty(GameObject.FindGameObjectsWithTag("Guest"));
 		}
 
 		[Fact]

@@ -14,7 +14,9 @@ public class CivilianSpawner : MonoBehaviour {
 		}
 		maxTime = 100f / vars.Prestige;
 		minTime = 50f / vars.Prestige;
-		SetRandomTime();
+		if(!MainMenu.load){ //A new game: the first spawning time (a loaded game keeps its own)
+			SetRandomTime();
+		}
 	}
 	
 	void FixedUpdate () {

@@ -50,6 +50,7 @@ public class vars : MonoBehaviour {
 			Prestige = PlayerPrefs.GetFloat("Prestige");
 			cleaners = PlayerPrefs.GetInt("Cleaners");
 			workers = PlayerPrefs.GetInt("Workers");
+			cookers = PlayerPrefs.GetInt("Cookers");
 			receptionists = PlayerPrefs.GetInt("Receptionists");
 			guests = PlayerPrefs.GetInt("Guests");
 			totalReceptionists = PlayerPrefs.GetInt("TotalReceptionists");
@@ -82,6 +83,7 @@ public class vars : MonoBehaviour {
 				PlayerPrefs.SetFloat("Prestige", Prestige);
 				PlayerPrefs.SetInt("Cleaners", cleaners);
 				PlayerPrefs.SetInt("Workers", workers);
+				PlayerPrefs.SetInt("Cookers", cookers);
 				PlayerPrefs.SetInt("Receptionists", receptionists);
 				PlayerPrefs.SetInt("Guests", guests);
 				PlayerPrefs.SetInt("TotalReceptionists", totalReceptionists);

@@ -153,6 +153,7 @@ public class Save : MonoBehaviour {
 									temporalFood.food = PlayerPrefs.GetInt (saveStoredThingRemaining);
 									temporalGameObject.name = "OnStoragePlaceFood";
 									temporalFood.storagePlace = temporalObject.transform;
+									temporalStoragePlace.storedThing = temporalGameObject;
 								
 								} else if (PlayerPrefs.GetString(saveStoredThings) == "Drinks") {
 								
@@ -166,6 +167,7 @@ public class Save : MonoBehaviour {
 									temporalDrinks.drinks = PlayerPrefs.GetInt(saveStoredThingRemaining);	
 									temporalGameObject.name = "OnStoragePlaceDrinks";
 									temporalDrinks.storagePlace = temporalObject.transform;
+									temporalStoragePlace.storedThing = temporalGameObject;
 								}else if (PlayerPrefs.GetString(saveStoredThings) == "CleanerThings") {
 
 									GameObject temporalGameObject;
@@ -178,6 +180,7 @@ public class Save : MonoBehaviour {
 									temporalCleanerThings.cleanerThings = PlayerPrefs.GetInt(saveStoredThingRemaining);	
 									temporalGameObject.name = "OnStoragePlaceCleanerThings";
 									temporalCleanerThings.storagePlace = temporalObject.transform;
+									temporalStoragePlace.storedThing = temporalGameObject;
 								}
 							}
 						}
@@ -234,7 +237,7 @@ public class Save : MonoBehaviour {
 
 						GameObject temporalObject3;
 						temporalObject3 = Instantiate(CookerObject, new Vector3(PlayerPrefs.GetFloat(saveXCooker),0.4f,PlayerPrefs.GetFloat(saveZCooker)), Quaternion.Euler(0,0,0));
-						temporalObject3.name = "" + CookerSavedNumber;
+						temporalObject3.name = "" + ID;
 
 					} while(CookerSavedNumber < PlayerPrefs.GetInt("CookerBoxNumber"));
 				}

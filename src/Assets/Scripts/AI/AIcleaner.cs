@@ -30,10 +30,9 @@ public class AIcleaner : MonoBehaviour
 			int.TryParse(name, out numero);
 			string levelcl = "saveLevelcle" + numero;
 			string mode = "saveCleanerMode" + numero;
-			string id = "SaveCleaner" + numero + "ID";
 			level = PlayerPrefs.GetInt(levelcl);
 			CleanerMode = PlayerPrefs.GetString(mode);
-			CleanerID = PlayerPrefs.GetInt(id);
+			CleanerID = numero;
 			if (CleanerMode == "Cleaning" || CleanerMode == "Ready to work")
 			{
 				string room = "CleaningBed" + numero;

@@ -33,10 +33,9 @@ public class AIcooker : MonoBehaviour
 			int.TryParse(name, out numero);
 			string levelcl = "saveLevelcoo" + numero;
 			string mode = "saveCookerMode" + numero;
-			string Id = "SaveCooker" + numero + "ID";
 			level = PlayerPrefs.GetInt(levelcl);
 			CookerMode = PlayerPrefs.GetString(mode);
-			CookerID = PlayerPrefs.GetInt(Id);
+			CookerID = numero;
 			if (CookerMode == "Cooking" || CookerMode == "Going to cook" || CookerMode == "Looking for food" || CookerMode == "Has food")
 			{
 				CookerTable = GameObject.FindGameObjectWithTag("FreeCookerTable").transform;

@@ -39,7 +39,6 @@ namespace HotelTycoon.Example
 			wall = Engine.CreatePrefab("Wall");
 			wall.tag = "Wall";
 			Make.Box(wall, 0.5f, 0.5f, 0, 1, 1, 0.1f);
-			Add<ObCollForWalls>(wall);
 			Add<DeleteWalls>(wall);
 			wallGhost = Engine.CreatePrefab("WallNotPlaced");
 			worker = Staff("Worker", s => { AIsimpleworker w = Add<AIsimpleworker>(s); w.food = food; w.drinks = drinks; w.cleanerThings = cleanerThings; });
@@ -95,15 +94,16 @@ namespace HotelTycoon.Example
 			info.objectType = type;
 			info.isAnObjectRoom = room;
 			Add<DeleteObjects>(o).sellMoney = refund;
-			Add<ObjectCollider>(o);
 			bool inWallLine = type == "Door" || type == "GlassDoor" || type == "Window";
-			if (inWallLine) Make.Box(o, 0.5f, 0.5f, 0, 1, 1, 0.1f);
-			else Make.Box(o, 0, 0.5f, 0, 0.8f, 1, 0.8f);
+			if (inWallLine) Add<ObCollForWalls>(o);
+			else Add<ObjectCollider>(o);
+			if (type == "Window") Make.Box(o, 0.5f, 0.5f, 0, 1, 1, 0.1f);
+			else if (!inWallLine) Make.Box(o, 0, 0.5f, 0, 0.8f, 1, 0.8f);
 			switch (type)
 			{
 				case "Door":
 				case "GlassDoor":
-					Make.Box(o, 0.5f, 0.5f, 0, 1, 1, 1, true);
+					Make.Box(o, 0.5f, 0.5f, 0, 1, 1, 1, true); // a door's one collider: the trigger that DoorOpenClose needs
 					DoorOpenClose door = Add<DoorOpenClose>(o);
 					door.OpenDoor = Child(o, "OpenDoor", active: false);
 					door.ClosedDoor = Child(o, "ClosedDoor");

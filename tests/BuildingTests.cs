@@ -89,6 +89,15 @@ namespace HotelTycoon.Tests
 		}
 
 		[Fact]
+		public void NoWallGoesOntoADoorOrAWindow()
+		{
+			Game game = Game.New();
+			game.Run(BuildMode, Walls, "click 190 310", "hover " + Game.At(4, 1), "click " + Game.At(4, 1), "click 290 310", "hover " + Game.At(6, 1), "click " + Game.At(6, 1));
+			game.Run(FirstItem, "hover " + Game.At(4, 1), "click " + Game.At(4, 1), "hover " + Game.At(6, 1), "click " + Game.At(6, 1), "hover " + Game.At(8, 1), "click " + Game.At(8, 1));
+			Assert.Equal(8, Assert.Single(Tagged("Wall")).transform.position.x);
+		}
+
+		[Fact]
 		public void WallsAreDeletedOneByOneOrWithShiftHeld()
 		{
 			Game game = Game.New();
@@ -128,6 +137,17 @@ namespace HotelTycoon.Tests
 
 			game.Run("click " + Game.At(8, 2), "hover " + Game.At(2, 2), "key escape");
 			Assert.Equal(new Vector3(8, 0, 2), plant.transform.position);
+		}
+
+		[Fact]
+		public void ADoorIsMovedAndPutDown()
+		{
+			Game game = Game.New();
+			game.Run(BuildMode, Walls, "click 290 310", "hover " + Game.At(4, 1), "click " + Game.At(4, 1));
+			GameObject door = Assert.Single(Tagged("Object"));
+			game.Run(MoveTool, "hover " + Game.At(4.5f, 1), "click " + Game.At(4.5f, 1), "hover " + Game.At(6, -2), "click " + Game.At(6, -2), "hover " + Game.At(8, -3));
+			Assert.Equal(new Vector3(6, 0, -2), door.transform.position);
+			Assert.False(MoveObjects.hasAMovableObject);
 		}
 	}
 }

@@ -94,7 +94,7 @@ namespace UnityEngine
 
 	public static class Random
 	{
-		internal static System.Random source = new System.Random(1);
+		internal static System.Random source = new System.Random(); // seeded anew at each start, as the engine is
 
 		public static float Range(float min, float max) { return min + (float)source.NextDouble() * (max - min); }
 

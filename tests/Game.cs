@@ -64,6 +64,8 @@ namespace HotelTycoon.Tests
 
 		public const string HireWorker = "click 390 560", HireReceptionist = "click 390 600", HireCook = "click 390 640", HireCleaner = "click 390 680";
 		public const string Food = "click 1167 202", CleanerThings = "click 1167 232", Drinks = "click 1167 262";
+		// The staff window's buttons.
+		public const string Fire = "click 640 397", Promote = "click 640 432", CloseWindow = "click 725 275";
 
 		// Manage hotel -> Supplies, then the supplies given.
 		public void Buy(params string[] supplies)

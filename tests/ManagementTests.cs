@@ -8,7 +8,6 @@ namespace HotelTycoon.Tests
 	{
 		const string OpenClose = "click 1167 202", Supplies = "click 1167 232", Rooms = "click 1167 262";
 		const string AddRoom = "click 1167 317", Furniture = "click 1167 202", Back = "click 1167 332", Room1 = "click 1107 195";
-		const string Fire = "click 640 397", Promote = "click 640 432", CloseWindow = "click 725 275";
 
 		[Fact]
 		public void TheHotelOpensAndClosesFromTheManagementWindow()
@@ -109,7 +108,7 @@ namespace HotelTycoon.Tests
 			game.Run("hover " + Game.At(-6, -7), "click " + Game.At(-6, -7));
 			string window = game.Screen();
 			foreach (string text in new[] { "Cook", "Free cooker", "20€ / day", "Level 1", "Fire", "Promote" }) Assert.Contains(text, window);
-			for (int i = 0; i < 4; i++) game.Run(Promote);
+			for (int i = 0; i < 4; i++) game.Run(Game.Promote);
 			Assert.Equal(4, GameObject.FindGameObjectWithTag("Cooker").GetComponent<AIcooker>().level);
 			game.Run("wait 0.02");
 			Assert.Equal(10, GameObject.FindGameObjectWithTag("Cooker").GetComponent<AIcooker>().TimeToCook);
@@ -117,24 +116,24 @@ namespace HotelTycoon.Tests
 			window = game.Run("wait 0.02", "screen");
 			Assert.Contains("Max level", window);
 			Assert.Contains("35€ / day", window);
-			game.Run(CloseWindow, "wait 0.02");
+			game.Run(Game.CloseWindow, "wait 0.02");
 			Assert.DoesNotContain("Level 4", game.Screen());
 
-			game.Run("click " + Game.At(-6, -7), Fire, "wait 2");
+			game.Run("click " + Game.At(-6, -7), Game.Fire, "wait 2");
 			Assert.Null(GameObject.FindGameObjectWithTag("Cooker"));
 			Assert.Equal(0, vars.totalCookers);
 			Assert.Equal(0, vars.cookersMoneyPerHour);
 
 			// Issue 13: firing takes off the wage that hiring and promoting added, for each kind of staff.
 			game.Hire(Game.HireCleaner);
-			game.Run("hover " + Game.At(-6, -7), "click " + Game.At(-6, -7), Promote, "wait 0.02");
+			game.Run("hover " + Game.At(-6, -7), "click " + Game.At(-6, -7), Game.Promote, "wait 0.02");
 			Assert.Contains("Level 2", game.Screen());
 			Assert.Equal(15 + 4, vars.cleanersMoneyPerHour);
-			game.Run(Fire, "wait 2");
+			game.Run(Game.Fire, "wait 2");
 			game.Hire(Game.HireReceptionist);
-			game.Run("click " + Game.At(-6, -7), Fire, "wait 2");
+			game.Run("click " + Game.At(-6, -7), Game.Fire, "wait 2");
 			game.Hire(Game.HireWorker);
-			game.Run("wait 3", "click " + Game.At(-6, 3), Fire, "wait 10");
+			game.Run("wait 3", "click " + Game.At(-6, 3), Game.Fire, "wait 10");
 			Assert.Empty(GameObject.FindGameObjectsWithTag("Worker"));
 			Assert.Equal(new[] { 0, 0, 0, 0 }, new[] { vars.workersMoneyPerHour, vars.receptionistsMoneyPerHour, vars.cookersMoneyPerHour, vars.cleanersMoneyPerHour });
 		}

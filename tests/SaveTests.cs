@@ -9,7 +9,7 @@ namespace HotelTycoon.Tests
 	// Issue 9: Ctrl+S, then Load game in a new run.
 	public class SaveTests
 	{
-		const string Save = "key leftcontrol s", LoadGame = "click 640 470", Fire = "click 640 397", Promote = "click 640 432", CloseWindow = "click 725 275";
+		const string Save = "key leftcontrol s", LoadGame = "click 640 470";
 
 		static string F(float v) { return v.ToString("0.##", CultureInfo.InvariantCulture); }
 
@@ -97,7 +97,7 @@ namespace HotelTycoon.Tests
 			Assert.Equal(new[] { 1, 2 }, All<AIcooker>("Cooker").Select(c => c.CookerID).OrderBy(i => i));
 
 			// Issue 14: a cook kept after another was fired keeps its level and mode; a cook hired after the load gets a new id.
-			loaded.Run("click " + Game.At(-6, -7), Fire, "wait 2", "click " + Game.At(-6, -7), Promote, CloseWindow, Save);
+			loaded.Run("click " + Game.At(-6, -7), Game.Fire, "wait 2", "click " + Game.At(-6, -7), Game.Promote, Game.CloseWindow, Save);
 			loaded = Load(loaded);
 			AIcooker kept = Assert.Single(All<AIcooker>("Cooker"));
 			Assert.Equal((2, "Free cooker"), (kept.level, kept.CookerMode));
@@ -112,7 +112,7 @@ namespace HotelTycoon.Tests
 			Game game = Game.New();
 			game.Run("key t");
 			game.Hire(Game.HireCleaner, Game.HireCleaner);
-			game.Run("click " + Game.At(-6, -7), Fire, "wait 2", Save);
+			game.Run("click " + Game.At(-6, -7), Game.Fire, "wait 2", Save);
 			int id = Assert.Single(All<AIcleaner>("Cleaner")).CleanerID;
 			Game loaded = Load(game);
 			Assert.Equal(id, Assert.Single(All<AIcleaner>("Cleaner")).CleanerID);

@@ -103,6 +103,8 @@ public class Guest : MonoBehaviour
 			}
 			else if (GuestMode == "Eating")
 			{
+				Chair = GameObject.FindGameObjectWithTag("FreeChair").transform; //The chair isn't saved: take a free one again
+				Chair.tag = "OcuppiedChair2";
 				StartCoroutine("Eating");
 			}
 			else if (GuestMode == "Sleeping")
@@ -231,15 +233,18 @@ public class Guest : MonoBehaviour
 				vars.Prestige -= 0.005f;
 			}
 			transform.localScale = new Vector3(0.3f, 0.4f, 0.3f);
-			var BedScript = Bed.GetComponent("ObjectInfo") as ObjectInfo;
-			BedScript.isSleeping = false;
-			Bed.name = "Dirty " + GuestRoom;
+			if (Bed) //The bed may have been removed
+			{
+				var BedScript = Bed.GetComponent("ObjectInfo") as ObjectInfo;
+				BedScript.isSleeping = false;
+				Bed.name = "Dirty " + GuestRoom;
+			}
 			vars.totalGuests -= 1;
 			this.gameObject.name = "LeavingGuest";
 			this.gameObject.GetComponent<LeavingGuest>().enabled = true;
 			this.enabled = false;
 		}
-		if (GuestMode == "Going to the room")
+		if (GuestMode == "Going to the room" && Bed)
 		{
 			float dist = Vector3.Distance(Bed.position, transform.position);
 			if (navComponent.destination != Bed.position)
@@ -258,6 +263,11 @@ public class Guest : MonoBehaviour
 				//a bed no longer exists
 				MadCounter = 26;
 			}
+		}
+		else if (GuestMode == "Going to the room")
+		{
+			//a bed no longer exists
+			MadCounter = 26;
 		}
 
 		//eat
@@ -360,9 +370,12 @@ public class Guest : MonoBehaviour
 				Chair.tag = "FreeChair";
 			}
 			transform.localScale = new Vector3(0.3f, 0.4f, 0.3f);
-			var BedScript = Bed.GetComponent("ObjectInfo") as ObjectInfo;
-			BedScript.isSleeping = false;
-			Bed.name = "Dirty " + GuestRoom;
+			if (Bed) //The bed may have been removed
+			{
+				var BedScript = Bed.GetComponent("ObjectInfo") as ObjectInfo;
+				BedScript.isSleeping = false;
+				Bed.name = "Dirty " + GuestRoom;
+			}
 			vars.totalGuests -= 1;
 			this.gameObject.name = "LeavingGuest";
 			this.gameObject.GetComponent<LeavingGuest>().enabled = true;

@@ -23,6 +23,7 @@ namespace HotelTycoon.Tests
 		readonly StringWriter output = new StringWriter();
 		public readonly Host Host;
 		public bool Running = true;
+		public readonly string Started; // what the start printed
 
 		public Game(string prefs = null)
 		{
@@ -30,6 +31,7 @@ namespace HotelTycoon.Tests
 			Engine.Reset();
 			PlayerPrefs.FilePath = prefs ?? NewPrefs();
 			Host = new Host(output);
+			Started = output.ToString();
 		}
 
 		public static string NewPrefs() { return Path.Combine(Path.GetTempPath(), "hoteltycoon-" + Path.GetRandomFileName() + ".json"); }

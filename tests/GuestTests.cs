@@ -178,6 +178,29 @@ namespace HotelTycoon.Tests
 			Assert.Equal(money, vars.money);
 		}
 
+		// Issue 19: the bed is deleted while the guest walks to it, or before its leaving day; the guest leaves all the same.
+		[Fact]
+		public void AGuestWhoseBedIsDeletedLeaves()
+		{
+			string[] deleteTheBed = { "click 100 605", "click 505 570", "hover " + Game.At(6, 4), "click " + Game.At(6, 4), "key escape" };
+			Game game = Hotel();
+			Guest guest = FirstGuest(game);
+			Assert.Equal("Going to the room", guest.GuestMode);
+			Assert.DoesNotContain("Exception", game.Run(deleteTheBed) + game.Run("wait 1"));
+			Assert.True(guest.GetComponent<LeavingGuest>().enabled);
+
+			game = Hotel();
+			guest = FirstGuest(game);
+			Assert.True(WaitFor(game, 120, () => guest.GuestMode == "In the toilet"));
+			game.Run(deleteTheBed);
+			Assert.Null(GameObject.Find("Bed 1"));
+			vars.day = guest.leavingDay;
+			TimeSystem.hour = guest.leavingHour;
+			Assert.DoesNotContain("Exception", game.Run("wait 1"));
+			Assert.True(guest.GetComponent<LeavingGuest>().enabled);
+			Assert.Equal(0, vars.totalGuests);
+		}
+
 		[Fact]
 		public void ADoorOpensForAGuestAndClosesBehindIt()
 		{

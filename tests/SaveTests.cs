@@ -146,6 +146,22 @@ namespace HotelTycoon.Tests
 			Assert.Contains("The room is not available.", loaded.Screen());
 		}
 
+		// Issue 19: a guest saved while eating takes a chair again, eats and goes on.
+		[Fact]
+		public void AGuestSavedWhileEatingEatsOnAfterTheLoad()
+		{
+			Game game = GuestTests.Hotel();
+			Guest guest = GuestTests.FirstGuest(game);
+			guest.breakfast = (int)TimeSystem.hour;
+			Assert.True(GuestTests.WaitFor(game, 60, () => guest.GuestMode == "Eating"));
+			game.Run(Save);
+			Game loaded = Load(game);
+			guest = GameObject.Find("Guest 1").GetComponent<Guest>();
+			Assert.Equal("OcuppiedChair2", guest.Chair.tag);
+			Assert.True(GuestTests.WaitFor(loaded, 20, () => guest.LastEvent == "Eat"));
+			Assert.NotNull(GameObject.FindGameObjectWithTag("FreeChair"));
+		}
+
 		[Fact]
 		public void ADirtyBedLoadsDirty()
 		{

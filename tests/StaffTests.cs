@@ -123,6 +123,20 @@ namespace HotelTycoon.Tests
 			Assert.Null(GameObject.Find("OnStoreDrinks"));
 		}
 
+		// Issue 19: two storage places take the same worker in one frame; the one it did not go to lets it go.
+		[Fact]
+		public void AWorkerTakenByTwoStoragePlacesServesOne()
+		{
+			Game game = Start();
+			game.Place(Game.Workers, "click 290 310", 2, 2);
+			game.Place(Game.Workers, "click 290 310", 4, 2);
+			game.Buy(Game.Food);
+			game.Run("hover " + Game.At(2, 2), "click " + Game.At(2, 2), "click 310 615");
+			Assert.DoesNotContain("Exception", game.Run(Game.HireWorker, "click 640 372", "wait 20")); // the first one turns to Drinks
+			Assert.Equal(new Vector3(4, 0, 2), GameObject.Find("OnStoragePlaceFood").transform.position);
+			Assert.NotNull(GameObject.Find("Free worker"));
+		}
+
 		[Fact]
 		public void ObjectsShowWhatTheyHoldAndLightsFollowTheClock()
 		{

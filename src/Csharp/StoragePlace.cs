@@ -67,7 +67,7 @@ public class StoragePlace : MonoBehaviour {
 					WorkerScript.StoragePlace = null;
 					Worker = null;
 				}
-				if (WorkerScript.workerStoreObjective == "Nothing")
+				if (Worker && WorkerScript.workerStoreObjective == "Nothing") //Only while the worker is still ours
 				{
 					if (GameObject.Find ("OnStoreFood") && StorageType == "Food")
 					{

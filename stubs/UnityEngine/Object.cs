@@ -119,7 +119,15 @@ namespace UnityEngine
 
 		public T GetComponent<T>() where T : class { return gameObject.GetComponent<T>(); }
 
-		public Component GetComponent(string type) { return gameObject.GetComponent(type); }
+		public Component GetComponent(string type) { Alive(); return gameObject.GetComponent(type); }
+
+		// The engine refuses the members of a destroyed object.
+		internal void Alive() { if (IsDead) throw new MissingReferenceException("The object of type " + GetType().Name + " has been destroyed but you are still trying to access it."); }
+	}
+
+	public class MissingReferenceException : Exception
+	{
+		public MissingReferenceException(string message) : base(message) { }
 	}
 
 	public class Behaviour : Component

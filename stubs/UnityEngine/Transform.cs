@@ -43,7 +43,7 @@ namespace UnityEngine
 
 		public Vector3 position
 		{
-			get { return parentTransform is null ? localPosition : parentTransform.TransformPoint(localPosition); }
+			get { Alive(); return parentTransform is null ? localPosition : parentTransform.TransformPoint(localPosition); }
 			set
 			{
 				if (parentTransform is null) { localPosition = value; return; }

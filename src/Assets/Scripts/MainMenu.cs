@@ -26,8 +26,17 @@ public class MainMenu : MonoBehaviour {
         //Webrequest !
         HttpWebRequest req = (HttpWebRequest)WebRequest.Create("http://updates.example/latest");
         req.Method = "HEAD";
-        HttpWebResponse resp = (HttpWebResponse)req.GetResponse();
-        IsAnUpdate = (int)resp.StatusCode == 200;
+        req.BeginGetResponse(result => //Answered off the main thread, so a slow network doesn't freeze the menu
+        {
+            try
+            {
+                HttpWebResponse resp = (HttpWebResponse)req.EndGetResponse(result);
+                IsAnUpdate = (int)resp.StatusCode == 200;
+            }
+            catch (WebException) //An error status, no network or a timeout: no update
+            {
+            }
+        }, null);
         //Webrequest !
     }
 

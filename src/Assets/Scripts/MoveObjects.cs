@@ -89,7 +89,7 @@ public class MoveObjects : MonoBehaviour
             if (Input.GetKeyDown(KeyCode.Escape))
             {
                 objectInHand.transform.position = objectRealPosition;
-                objectInHand.transform.rotation = realRotation;
+                objectInHand.transform.rotation = Quaternion.Euler(0, realRotation.y, 0);
                 hasAMovableObject = false;
                 objectInHand = null;
                 OIScript = null;

@@ -114,8 +114,8 @@ public class Guest : MonoBehaviour
 		}
 		else
 		{
-			NewGuest numberRandom = gameObject.GetComponent<NewGuest>();
-			GuestID = numberRandom.GuestID;
+			NewGuest newGuest = gameObject.GetComponent<NewGuest>();
+			GuestID = newGuest.GuestID;
 			vars.totalGuests += 1;
 			this.name = "Guest " + GuestRoom;
 			Bed = GameObject.Find("Bed " + GuestRoom).transform;

@@ -20,8 +20,8 @@ public class LeavingGuest : MonoBehaviour
 		}
 		else
 		{
-			NewGuest numberRandom = gameObject.GetComponent<NewGuest>();
-			GuestID = numberRandom.GuestID;
+			NewGuest newGuest = gameObject.GetComponent<NewGuest>();
+			GuestID = newGuest.GuestID;
 		}
 	}
 	void OnMouseEnter()

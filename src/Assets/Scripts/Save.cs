@@ -200,10 +200,10 @@ public class Save : MonoBehaviour {
 						string saveXworker = "saveXwor" + IDworker;
 						string saveZworker = "saveZwor" + IDworker;
 
-						GameObject temporalObject3;
-						temporalObject3 = Instantiate(WorkerObject, new Vector3(PlayerPrefs.GetFloat(saveXworker),0.4f,PlayerPrefs.GetFloat(saveZworker)), Quaternion.Euler(0,0,0));
+						GameObject temporalWorker;
+						temporalWorker = Instantiate(WorkerObject, new Vector3(PlayerPrefs.GetFloat(saveXworker),0.4f,PlayerPrefs.GetFloat(saveZworker)), Quaternion.Euler(0,0,0));
 					
-						temporalObject3.name = "" + IDworker;
+						temporalWorker.name = "" + IDworker;
 
 					} while(WorkerSavedNumber < PlayerPrefs.GetInt("WorkerBoxNumber"));
 				}
@@ -217,10 +217,10 @@ public class Save : MonoBehaviour {
 						string saveXreceptionist = "saveXrec" + IDreceptionist;
 						string saveZreceptionist = "saveZrec" + IDreceptionist;
 
-						GameObject temporalObject3;
-						temporalObject3 = Instantiate(ReceptionistObject, new Vector3(PlayerPrefs.GetFloat(saveXreceptionist),0.4f,PlayerPrefs.GetFloat(saveZreceptionist)), Quaternion.Euler(0,0,0));
+						GameObject temporalReceptionist;
+						temporalReceptionist = Instantiate(ReceptionistObject, new Vector3(PlayerPrefs.GetFloat(saveXreceptionist),0.4f,PlayerPrefs.GetFloat(saveZreceptionist)), Quaternion.Euler(0,0,0));
 					
-						temporalObject3.name = "" + ReceptionistSavedNumber;
+						temporalReceptionist.name = "" + ReceptionistSavedNumber;
 
 					} while(ReceptionistSavedNumber < PlayerPrefs.GetInt("ReceptionistBoxNumber"));
 				}
@@ -235,9 +235,9 @@ public class Save : MonoBehaviour {
 						string saveXCooker = "saveXcoo"+ ID ;
 						string saveZCooker = "saveZcoo"+ ID ;
 
-						GameObject temporalObject3;
-						temporalObject3 = Instantiate(CookerObject, new Vector3(PlayerPrefs.GetFloat(saveXCooker),0.4f,PlayerPrefs.GetFloat(saveZCooker)), Quaternion.Euler(0,0,0));
-						temporalObject3.name = "" + ID;
+						GameObject temporalCooker;
+						temporalCooker = Instantiate(CookerObject, new Vector3(PlayerPrefs.GetFloat(saveXCooker),0.4f,PlayerPrefs.GetFloat(saveZCooker)), Quaternion.Euler(0,0,0));
+						temporalCooker.name = "" + ID;
 
 					} while(CookerSavedNumber < PlayerPrefs.GetInt("CookerBoxNumber"));
 				}
@@ -250,9 +250,9 @@ public class Save : MonoBehaviour {
 
 						string saveXCleaner = "saveXcle" + ID;
 						string saveZCleaner = "saveZcle" + ID;					
-						GameObject temporalObject3;
-						temporalObject3 = Instantiate(CleanerObject, new Vector3(PlayerPrefs.GetFloat(saveXCleaner),0.4f,PlayerPrefs.GetFloat(saveZCleaner)), Quaternion.Euler(0,0,0));
-						temporalObject3.name = "" + ID ;
+						GameObject temporalCleaner;
+						temporalCleaner = Instantiate(CleanerObject, new Vector3(PlayerPrefs.GetFloat(saveXCleaner),0.4f,PlayerPrefs.GetFloat(saveZCleaner)), Quaternion.Euler(0,0,0));
+						temporalCleaner.name = "" + ID ;
 
 					} while(CleanerSavedNumber < PlayerPrefs.GetInt("CleanerBoxNumber"));
 				}
@@ -268,22 +268,22 @@ public class Save : MonoBehaviour {
 						string saveXGuest = "saveXgue" + ID;
 						string saveZGuest = "saveZgue" + ID;
 
-						GameObject temporalObject6 = Instantiate(CivilianObject, new Vector3(PlayerPrefs.GetFloat(saveXGuest),0.4f,PlayerPrefs.GetFloat(saveZGuest)), Quaternion.Euler(0,0,0)) as GameObject;
-						temporalObject6.name = "" + ID;
+						GameObject temporalGuest = Instantiate(CivilianObject, new Vector3(PlayerPrefs.GetFloat(saveXGuest),0.4f,PlayerPrefs.GetFloat(saveZGuest)), Quaternion.Euler(0,0,0)) as GameObject;
+						temporalGuest.name = "" + ID;
 					
 						string saveGGM = "saveGGM" + ID;
 						if (PlayerPrefs.GetString(saveGGM) == "NewGuest") {
-							temporalObject6.GetComponent<NewGuest>().enabled = true;
-							temporalObject6.GetComponent<Guest>().enabled = false;
-							temporalObject6.GetComponent<LeavingGuest>().enabled = false;
+							temporalGuest.GetComponent<NewGuest>().enabled = true;
+							temporalGuest.GetComponent<Guest>().enabled = false;
+							temporalGuest.GetComponent<LeavingGuest>().enabled = false;
 						}else if (PlayerPrefs.GetString(saveGGM) == "Guest") {
-							temporalObject6.GetComponent<NewGuest>().enabled = false;
-							temporalObject6.GetComponent<Guest>().enabled = true;
-							temporalObject6.GetComponent<LeavingGuest>().enabled = false;
+							temporalGuest.GetComponent<NewGuest>().enabled = false;
+							temporalGuest.GetComponent<Guest>().enabled = true;
+							temporalGuest.GetComponent<LeavingGuest>().enabled = false;
 						}else if (PlayerPrefs.GetString(saveGGM) == "LeavingGuest") {
-							temporalObject6.GetComponent<NewGuest>().enabled = false;
-							temporalObject6.GetComponent<Guest>().enabled = false;
-							temporalObject6.GetComponent<LeavingGuest>().enabled = true;
+							temporalGuest.GetComponent<NewGuest>().enabled = false;
+							temporalGuest.GetComponent<Guest>().enabled = false;
+							temporalGuest.GetComponent<LeavingGuest>().enabled = true;
 						}
 
 					} while(GuestSavedNumber < PlayerPrefs.GetInt("GuestBoxNumber"));
@@ -414,8 +414,8 @@ public class Save : MonoBehaviour {
 					WorkerBoxNumber = 0;
 					foreach (GameObject foundWorker in GameObject.FindGameObjectsWithTag("Worker")) {
 						WorkerBoxNumber++;
-						AIsimpleworker test = foundWorker.GetComponent ("AIsimpleworker") as AIsimpleworker;
-						int IDworker = test.WorkerID;
+						AIsimpleworker worker = foundWorker.GetComponent ("AIsimpleworker") as AIsimpleworker;
+						int IDworker = worker.WorkerID;
 						string saveXworker = "saveXwor" + IDworker;
 						string saveZworker = "saveZwor" + IDworker;
 						string saveWorkerMode = "saveWorkerMode" + IDworker;
@@ -424,16 +424,16 @@ public class Save : MonoBehaviour {
 						string SaveID = "SaveWorker" + WorkerBoxNumber + "ID";
 						string SaveWorkerStoreObjective= "SaveWorkerStoreObjective" + IDworker;
 
-						PlayerPrefs.SetString(SaveWorkerStoreObjective,test.workerStoreObjective);
+						PlayerPrefs.SetString(SaveWorkerStoreObjective,worker.workerStoreObjective);
 
 
 						PlayerPrefs.SetFloat (saveXworker, foundWorker.transform.position.x);
 						PlayerPrefs.SetFloat (saveZworker, foundWorker.transform.position.z);
-						PlayerPrefs.SetString (saveWorkerMode, test.WorkerMode);
+						PlayerPrefs.SetString (saveWorkerMode, worker.WorkerMode);
 						PlayerPrefs.SetInt (SaveID, IDworker);
-						PlayerPrefs.SetString(SaveWorkerObjective,test.workerObjective);
+						PlayerPrefs.SetString(SaveWorkerObjective,worker.workerObjective);
 					
-						PlayerPrefs.SetInt(SaveStore,test.StoreID);
+						PlayerPrefs.SetInt(SaveStore,worker.StoreID);
 
 					}
 					PlayerPrefs.SetInt ("WorkerBoxNumber", WorkerBoxNumber);
@@ -443,8 +443,8 @@ public class Save : MonoBehaviour {
 					ReceptionistBoxNumber = 0;
 					foreach (GameObject foundReceptionist in GameObject.FindGameObjectsWithTag("Receptionist")) {
 						ReceptionistBoxNumber++;
-						AIrecepcionist test = foundReceptionist.GetComponent ("AIrecepcionist") as AIrecepcionist;
-						int IDreceptionist = test.ReceptionistID;
+						AIrecepcionist receptionist = foundReceptionist.GetComponent ("AIrecepcionist") as AIrecepcionist;
+						int IDreceptionist = receptionist.ReceptionistID;
 						string saveXreceptionist = "saveXrec" + IDreceptionist;
 						string saveZreceptionist = "saveZrec" + IDreceptionist;
 						string SaveID = "SaveReceptionist" + ReceptionistBoxNumber + "ID";
@@ -461,8 +461,8 @@ public class Save : MonoBehaviour {
 					CookerBoxNumber = 0;
 					foreach (GameObject foundCooker in GameObject.FindGameObjectsWithTag("Cooker")) {
 						CookerBoxNumber++;
-						AIcooker test = foundCooker.GetComponent ("AIcooker") as AIcooker;
-						int ID = test.CookerID;
+						AIcooker cooker = foundCooker.GetComponent ("AIcooker") as AIcooker;
+						int ID = cooker.CookerID;
 						string saveXCooker = "saveXcoo" + ID;
 						string saveZCooker = "saveZcoo" + ID;
 						string saveCookerlevel = "saveLevelcoo" + ID;
@@ -470,8 +470,8 @@ public class Save : MonoBehaviour {
 						string SaveID = "SaveCooker" + CookerBoxNumber + "ID";
 						PlayerPrefs.SetFloat (saveXCooker, foundCooker.transform.position.x);
 						PlayerPrefs.SetFloat (saveZCooker, foundCooker.transform.position.z);
-						PlayerPrefs.SetInt (saveCookerlevel, test.level);
-						PlayerPrefs.SetString (saveCookerMode,test.CookerMode);
+						PlayerPrefs.SetInt (saveCookerlevel, cooker.level);
+						PlayerPrefs.SetString (saveCookerMode,cooker.CookerMode);
 						PlayerPrefs.SetInt (SaveID, ID);
 
 					}
@@ -483,8 +483,8 @@ public class Save : MonoBehaviour {
 					foreach (GameObject foundCleaner in GameObject.FindGameObjectsWithTag("Cleaner")) {
 						CleanerBoxNumber++;
 
-						AIcleaner test = foundCleaner.GetComponent ("AIcleaner") as AIcleaner;
-						int ID = test.CleanerID;
+						AIcleaner cleaner = foundCleaner.GetComponent ("AIcleaner") as AIcleaner;
+						int ID = cleaner.CleanerID;
 						string saveXCleaner = "saveXcle" + ID;
 						string saveZCleaner = "saveZcle" + ID;
 						string saveCleanerlevel = "saveLevelcle" + ID;
@@ -493,10 +493,10 @@ public class Save : MonoBehaviour {
 						string saveCleaningBed = "CleaningBed"+ID;
 						PlayerPrefs.SetFloat (saveXCleaner, foundCleaner.transform.position.x);
 						PlayerPrefs.SetFloat (saveZCleaner, foundCleaner.transform.position.z);
-						PlayerPrefs.SetInt (saveCleanerlevel, test.level);
-						PlayerPrefs.SetString (saveCleanerMode,test.CleanerMode);
+						PlayerPrefs.SetInt (saveCleanerlevel, cleaner.level);
+						PlayerPrefs.SetString (saveCleanerMode,cleaner.CleanerMode);
 						PlayerPrefs.SetInt (SaveID, ID);
-						PlayerPrefs.SetInt(saveCleaningBed, test.BedID);
+						PlayerPrefs.SetInt(saveCleaningBed, cleaner.BedID);
 					
 						
 

@@ -28,19 +28,19 @@ public class AIcleaner : MonoBehaviour
 		{
 			int numero;
 			int.TryParse(name, out numero);
-			string levelcl = "saveLevelcle" + numero;
-			string mode = "saveCleanerMode" + numero;
-			level = PlayerPrefs.GetInt(levelcl);
-			CleanerMode = PlayerPrefs.GetString(mode);
+			string saveCleanerlevel = "saveLevelcle" + numero;
+			string saveCleanerMode = "saveCleanerMode" + numero;
+			level = PlayerPrefs.GetInt(saveCleanerlevel);
+			CleanerMode = PlayerPrefs.GetString(saveCleanerMode);
 			CleanerID = numero;
 			if (CleanerMode == "Cleaning" || CleanerMode == "Ready to work")
 			{
-				string room = "CleaningBed" + numero;
-				BedID = PlayerPrefs.GetInt(room);
-				string name = "Bed " + BedID;
-				if (GameObject.Find(name))
+				string saveCleaningBed = "CleaningBed" + numero;
+				BedID = PlayerPrefs.GetInt(saveCleaningBed);
+				string bedName = "Bed " + BedID;
+				if (GameObject.Find(bedName))
 				{
-					Bed = GameObject.Find(name).transform;
+					Bed = GameObject.Find(bedName).transform;
 					BedScript = Bed.GetComponent("ObjectInfo") as ObjectInfo;
 					BedScript.Cleaner = transform;
 					this.name = "Ocuppied cleaner";

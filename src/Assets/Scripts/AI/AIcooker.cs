@@ -31,10 +31,10 @@ public class AIcooker : MonoBehaviour
 		{
 			int numero;
 			int.TryParse(name, out numero);
-			string levelcl = "saveLevelcoo" + numero;
-			string mode = "saveCookerMode" + numero;
-			level = PlayerPrefs.GetInt(levelcl);
-			CookerMode = PlayerPrefs.GetString(mode);
+			string saveCookerlevel = "saveLevelcoo" + numero;
+			string saveCookerMode = "saveCookerMode" + numero;
+			level = PlayerPrefs.GetInt(saveCookerlevel);
+			CookerMode = PlayerPrefs.GetString(saveCookerMode);
 			CookerID = numero;
 			if (CookerMode == "Cooking" || CookerMode == "Going to cook" || CookerMode == "Looking for food" || CookerMode == "Has food")
 			{

@@ -40,20 +40,20 @@ public class AIsimpleworker : MonoBehaviour {
 		StorePlace = GameObject.FindGameObjectWithTag("Store").transform; 
 		if(MainMenu.load == true && name != "Worker"){
 			int.TryParse(name, out WorkerID);
-			string i = "saveWorkerMode" + WorkerID;
-			string j = "SaveWorkerObjective" + WorkerID;
-			string k = "SaveWorkerStoreObjective" + WorkerID;
-			string l = "SaveStore" + WorkerID;
-			WorkerMode = PlayerPrefs.GetString(i);
-			workerObjective = PlayerPrefs.GetString(j);
-			workerStoreObjective = PlayerPrefs.GetString(k);
-			StoreID = PlayerPrefs.GetInt(l);
+			string saveWorkerMode = "saveWorkerMode" + WorkerID;
+			string SaveWorkerObjective = "SaveWorkerObjective" + WorkerID;
+			string SaveWorkerStoreObjective = "SaveWorkerStoreObjective" + WorkerID;
+			string SaveStore = "SaveStore" + WorkerID;
+			WorkerMode = PlayerPrefs.GetString(saveWorkerMode);
+			workerObjective = PlayerPrefs.GetString(SaveWorkerObjective);
+			workerStoreObjective = PlayerPrefs.GetString(SaveWorkerStoreObjective);
+			StoreID = PlayerPrefs.GetInt(SaveStore);
 			name = "Free worker";
 			if(workerStoreObjective == "Nothing"){
 				if(WorkerMode == "Has drinks"){
-					string m = "MiniFridge" + StoreID;
-					if(GameObject.Find(m)){
-						StoreDrinkMachine = GameObject.Find(m).transform; 
+					string miniFridgeName = "MiniFridge" + StoreID;
+					if(GameObject.Find(miniFridgeName)){
+						StoreDrinkMachine = GameObject.Find(miniFridgeName).transform; 
 						StoreDrinkMachineScript = StoreDrinkMachine.GetComponent("DrinkMachine") as DrinkMachine; 
 						StoreDrinkMachineScript.Worker = transform;
 						name = "Ocuppied worker";
@@ -63,9 +63,9 @@ public class AIsimpleworker : MonoBehaviour {
 					}
 				}
 				else if(WorkerMode == "Has food"){
-					string n = "Fridge" + StoreID;
-					if(GameObject.Find(n)){
-						StoreFridge = GameObject.Find(n).transform; 
+					string fridgeName = "Fridge" + StoreID;
+					if(GameObject.Find(fridgeName)){
+						StoreFridge = GameObject.Find(fridgeName).transform; 
 						StoreFridgeScript = StoreFridge.GetComponent("Fridge") as Fridge; 
 						StoreFridgeScript.Worker = transform;
 						name = "Ocuppied worker";
@@ -75,9 +75,9 @@ public class AIsimpleworker : MonoBehaviour {
 					}
 				}
 				else if(WorkerMode == "Has cleaner's things"){
-					string o = "CleanerSelf" + StoreID;
-					if(GameObject.Find(o)){
-						StoreCleanerSelf = GameObject.Find(o).transform; 
+					string cleanerSelfName = "CleanerSelf" + StoreID;
+					if(GameObject.Find(cleanerSelfName)){
+						StoreCleanerSelf = GameObject.Find(cleanerSelfName).transform; 
 						StoreCleanerSelfScript = StoreCleanerSelf.GetComponent("CleanerSelf") as CleanerSelf; 
 						StoreCleanerSelfScript.Worker = transform;
 						name = "Ocuppied worker";

@@ -114,7 +114,7 @@ public class AIcleaner : MonoBehaviour
 	{
 		if (CleanerMode == "Going to the store")
 		{
-			if (CleanerSelf && CleanerSelf && CleanerSelfScript.CleanerSelfCleanerID == CleanerID)
+			if (CleanerSelf && CleanerSelfScript.CleanerSelfCleanerID == CleanerID)
 			{
 				float distance = Vector3.Distance(CleanerSelf.position, transform.position);
 				navComponent.SetDestination(CleanerSelf.position);

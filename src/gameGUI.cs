@@ -668,7 +668,7 @@ public class gameGUI : MonoBehaviour {
 				
 				//CONTRACT BUTTONS
 				if(GUI.Button(new Rect(375, Screen.height - 175, 30, 30), string.Empty, ContractMode)) {
-					GameObject temp = Instantiate(Worker, new Vector3(-6, 1, -7), Quaternion.Euler (0, 0, 0)) as GameObject;
+					GameObject temp = Instantiate(Worker, new Vector3(-6, 1, -7), Quaternion.Euler (0, 0, 0));
 					temp.name = "Worker";
 					vars.totalSimpleworkers += 1;
 					vars.money -= 5;
@@ -678,7 +678,7 @@ public class gameGUI : MonoBehaviour {
 					ac.Play();
 				}
 				if(GUI.Button(new Rect(375, Screen.height - 135, 30, 30), string.Empty, ContractMode)) {
-					GameObject temp = Instantiate(Receptionist, new Vector3(-6, 1, -7), Quaternion.Euler (0, 0, 0)) as GameObject;
+					GameObject temp = Instantiate(Receptionist, new Vector3(-6, 1, -7), Quaternion.Euler (0, 0, 0));
 					temp.name = "Receptionist";
 					vars.totalReceptionists += 1;
 					vars.money -= 20;
@@ -688,7 +688,7 @@ public class gameGUI : MonoBehaviour {
 					ac.Play();
 				}
 				if(GUI.Button(new Rect(375, Screen.height - 95, 30, 30), string.Empty,  ContractMode)) {
-					GameObject temp = Instantiate(Cooker, new Vector3(-6, 1, -7), Quaternion.Euler (0, 0, 0)) as GameObject;
+					GameObject temp = Instantiate(Cooker, new Vector3(-6, 1, -7), Quaternion.Euler (0, 0, 0));
 					temp.name = "Cooker";
 					vars.totalCookers += 1;
 					vars.money -= 15;
@@ -698,7 +698,7 @@ public class gameGUI : MonoBehaviour {
 					ac.Play();
 				}
 				if(GUI.Button(new Rect(375, Screen.height - 55, 30, 30), string.Empty,  ContractMode)) {
-					GameObject temp = Instantiate(Cleaner, new Vector3(-6, 0.5f, -7), Quaternion.Euler (0, 0, 0)) as GameObject;
+					GameObject temp = Instantiate(Cleaner, new Vector3(-6, 0.5f, -7), Quaternion.Euler (0, 0, 0));
 					temp.name = "Cleaner";
 					vars.totalCleaners += 1;
 					vars.money -= 10;

@@ -39,7 +39,7 @@ public class CivilianSpawner : MonoBehaviour {
 	
 	void SpawnObject(){ //Spawn the guest
 		time = 0; //Reset time
-		GameObject tmpGO = Instantiate(Civilian, transform.position, transform.rotation) as GameObject; //Spawn
+		GameObject tmpGO = Instantiate(Civilian, transform.position, transform.rotation); //Spawn
 		tmpGO.name = "Guest"; //Changing the guest name
 	}
 	

@@ -17,7 +17,7 @@ public class BuildFloor : MonoBehaviour
       {
         if(hit.transform.tag == "Floor" && vars.money >= vars.costMoney && hit.transform.GetComponent<Renderer>().material.mainTexture != Resources.Load("Floors/" + vars.objectToPlace) as Texture)
         {
-          AudioSource thisSource = (AudioSource)GetComponent<AudioSource>();
+          AudioSource thisSource = GetComponent<AudioSource>();
           thisSource.Stop();
           thisSource.clip = placeFloorClip;
           thisSource.Play();

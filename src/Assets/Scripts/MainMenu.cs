@@ -31,7 +31,7 @@ public class MainMenu : MonoBehaviour {
             try
             {
                 HttpWebResponse resp = (HttpWebResponse)req.EndGetResponse(result);
-                IsAnUpdate = (int)resp.StatusCode == 200;
+                IsAnUpdate = resp.StatusCode == HttpStatusCode.OK;
             }
             catch (WebException) //An error status, no network or a timeout: no update
             {

@@ -145,7 +145,7 @@ public class Save : MonoBehaviour {
 
 									GameObject temporalGameObject;
 
-									temporalGameObject = Instantiate (food, temporalObject.transform.position, temporalObject.transform.rotation) as GameObject;
+									temporalGameObject = Instantiate (food, temporalObject.transform.position, temporalObject.transform.rotation);
 
 									Food temporalFood = temporalGameObject.GetComponent ("Food") as Food;
 
@@ -159,7 +159,7 @@ public class Save : MonoBehaviour {
 								
 									GameObject temporalGameObject;
 
-									temporalGameObject = Instantiate(drinks, temporalObject.transform.position, temporalObject.transform.rotation) as GameObject;
+									temporalGameObject = Instantiate(drinks, temporalObject.transform.position, temporalObject.transform.rotation);
 
 									Drinks temporalDrinks= temporalGameObject.GetComponent("Drinks") as Drinks;
 
@@ -172,7 +172,7 @@ public class Save : MonoBehaviour {
 
 									GameObject temporalGameObject;
 
-									temporalGameObject = Instantiate(cleanerThings, temporalObject.transform.position, temporalObject.transform.rotation) as GameObject;
+									temporalGameObject = Instantiate(cleanerThings, temporalObject.transform.position, temporalObject.transform.rotation);
 
 									CleanerThings temporalCleanerThings= temporalGameObject.GetComponent("CleanerThings") as CleanerThings;
 
@@ -268,7 +268,7 @@ public class Save : MonoBehaviour {
 						string saveXGuest = "saveXgue" + ID;
 						string saveZGuest = "saveZgue" + ID;
 
-						GameObject temporalGuest = Instantiate(CivilianObject, new Vector3(PlayerPrefs.GetFloat(saveXGuest),0.4f,PlayerPrefs.GetFloat(saveZGuest)), Quaternion.Euler(0,0,0)) as GameObject;
+						GameObject temporalGuest = Instantiate(CivilianObject, new Vector3(PlayerPrefs.GetFloat(saveXGuest),0.4f,PlayerPrefs.GetFloat(saveZGuest)), Quaternion.Euler(0,0,0));
 						temporalGuest.name = "" + ID;
 					
 						string saveGGM = "saveGGM" + ID;

@@ -329,7 +329,7 @@ public class AIsimpleworker : MonoBehaviour {
 					StoragePlaceScript = StoragePlace.GetComponent("StoragePlace") as StoragePlace; 
 					StoragePlaceScript.hasThings = true;
 					StoragePlaceScript.storeThing = "Food";
-					GameObject storedThing = Instantiate(food, StoragePlace.position, StoragePlace.rotation) as GameObject;
+					GameObject storedThing = Instantiate(food, StoragePlace.position, StoragePlace.rotation);
 					storedThing.name = "OnStoragePlaceFood";
 					storedThing.transform.parent = StoragePlace;
 					StoragePlaceScript.storedThing = storedThing;
@@ -381,7 +381,7 @@ public class AIsimpleworker : MonoBehaviour {
 					StoragePlaceScript = StoragePlace.GetComponent("StoragePlace") as StoragePlace; 
 					StoragePlaceScript.hasThings = true;
 					StoragePlaceScript.storeThing = "Drinks";
-					GameObject storedThing = Instantiate(drinks, StoragePlace.position, StoragePlace.rotation) as GameObject;
+					GameObject storedThing = Instantiate(drinks, StoragePlace.position, StoragePlace.rotation);
 					storedThing.name = "OnStoragePlaceDrinks";
 					storedThing.transform.parent = StoragePlace;
 					StoragePlaceScript.storedThing = storedThing;
@@ -427,7 +427,7 @@ public class AIsimpleworker : MonoBehaviour {
 					StoragePlaceScript = StoragePlace.GetComponent("StoragePlace") as StoragePlace; 
 					StoragePlaceScript.hasThings = true;
 					StoragePlaceScript.storeThing = "CleanerThings";
-					GameObject storedThing = Instantiate(cleanerThings, StoragePlace.position, StoragePlace.rotation) as GameObject;
+					GameObject storedThing = Instantiate(cleanerThings, StoragePlace.position, StoragePlace.rotation);
 					storedThing.name = "OnStoragePlaceCleanerThings";
 					storedThing.transform.parent = StoragePlace;
 					StoragePlaceScript.storedThing = storedThing;

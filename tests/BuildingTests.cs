@@ -4,7 +4,7 @@ using Xunit;
 
 namespace HotelTycoon.Tests
 {
-	// Issue 5: walls, floors, furniture, delete and move, played from a new game with the mouse on the plot.
+	// Walls, floors, furniture, delete and move, played from a new game with the mouse on the plot.
 	public class BuildingTests
 	{
 		const string BuildMode = "click 100 605", Furniture = "click 220 225";

@@ -4,7 +4,7 @@ using Xunit;
 
 namespace HotelTycoon.Tests
 {
-	// Issue 7: guests arrive, check in, stay, pay and leave.
+	// Guests arrive, check in, stay, pay and leave.
 	public class GuestTests
 	{
 		// A reception at (0, -4), room 1 (bed, toilet, shower) at z = 4, a kitchen and restaurant, a vending machine;
@@ -178,7 +178,7 @@ namespace HotelTycoon.Tests
 			Assert.Equal(money, vars.money);
 		}
 
-		// Issue 19: the bed is deleted while the guest walks to it, or before its leaving day; the guest leaves all the same.
+		// The bed is deleted while the guest walks to it, or before its leaving day; the guest leaves all the same.
 		[Fact]
 		public void AGuestWhoseBedIsDeletedLeaves()
 		{

@@ -3,7 +3,7 @@ using Xunit;
 
 namespace HotelTycoon.Tests
 {
-	// Issue 6: the management window, supplies, rooms, hiring and the staff window.
+	// The management window, supplies, rooms, hiring and the staff window.
 	public class ManagementTests
 	{
 		const string OpenClose = "click 1167 202", Supplies = "click 1167 232", Rooms = "click 1167 262";
@@ -124,7 +124,7 @@ namespace HotelTycoon.Tests
 			Assert.Equal(0, vars.totalCookers);
 			Assert.Equal(0, vars.cookersMoneyPerHour);
 
-			// Issue 13: firing takes off the wage that hiring and promoting added, for each kind of staff.
+			// Firing takes off the wage that hiring and promoting added, for each kind of staff.
 			game.Hire(Game.HireCleaner);
 			game.Run("hover " + Game.At(-6, -7), "click " + Game.At(-6, -7), Game.Promote, "wait 0.02");
 			Assert.Contains("Level 2", game.Screen());

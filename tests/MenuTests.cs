@@ -3,7 +3,7 @@ using Xunit;
 
 namespace HotelTycoon.Tests
 {
-	// Issue 10: the main menu, tutorial, options, music, camera and the sun.
+	// The main menu, tutorial, options, music, camera and the sun.
 	public class MenuTests
 	{
 		const string Options = "click 205 605", Volume = "click 434 195", Controls = "click 434 235", Credits = "click 434 275", Version = "click 434 315", ExitGame = "click 434 560";

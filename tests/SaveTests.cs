@@ -6,7 +6,7 @@ using Xunit;
 
 namespace HotelTycoon.Tests
 {
-	// Issue 9: Ctrl+S, then Load game in a new run.
+	// Ctrl+S, then Load game in a new run.
 	public class SaveTests
 	{
 		const string Save = "key leftcontrol s", LoadGame = "click 640 470";
@@ -80,7 +80,7 @@ namespace HotelTycoon.Tests
 			Game loaded = Load(game);
 			Assert.Equal(string.Join("\n", saved), string.Join("\n", State()));
 
-			// Issue 14: the loaded game saves again, whole, with the box on its storage place.
+			// The loaded game saves again, whole, with the box on its storage place.
 			Assert.Equal("", loaded.Run(Save));
 			Load(loaded);
 			Assert.Equal(string.Join("\n", saved), string.Join("\n", State()));
@@ -96,7 +96,7 @@ namespace HotelTycoon.Tests
 			Game loaded = Load(game);
 			Assert.Equal(new[] { 1, 2 }, All<AIcooker>("Cooker").Select(c => c.CookerID).OrderBy(i => i));
 
-			// Issue 14: a cook kept after another was fired keeps its level and mode; a cook hired after the load gets a new id.
+			// A cook kept after another was fired keeps its level and mode; a cook hired after the load gets a new id.
 			loaded.Run("click " + Game.At(-6, -7), Game.Fire, "wait 2", "click " + Game.At(-6, -7), Game.Promote, Game.CloseWindow, Save);
 			loaded = Load(loaded);
 			AIcooker kept = Assert.Single(All<AIcooker>("Cooker"));
@@ -146,7 +146,7 @@ namespace HotelTycoon.Tests
 			Assert.Contains("The room is not available.", loaded.Screen());
 		}
 
-		// Issue 19: a guest saved while eating takes a chair again, eats and goes on.
+		// A guest saved while eating takes a chair again, eats and goes on.
 		[Fact]
 		public void AGuestSavedWhileEatingEatsOnAfterTheLoad()
 		{

@@ -4,7 +4,7 @@ using Xunit;
 
 namespace HotelTycoon.Tests
 {
-	// Issue 8: the staff at work, and what the objects show of themselves.
+	// The staff at work, and what the objects show of themselves.
 	public class StaffTests
 	{
 		static Game Start()
@@ -123,7 +123,7 @@ namespace HotelTycoon.Tests
 			Assert.Null(GameObject.Find("OnStoreDrinks"));
 		}
 
-		// Issue 19: two storage places take the same worker in one frame; the one it did not go to lets it go.
+		// Two storage places take the same worker in one frame; the one it did not go to lets it go.
 		[Fact]
 		public void AWorkerTakenByTwoStoragePlacesServesOne()
 		{

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace HotelTycoon.Tests
 {
-	// Issue 4: the menu's update check, against the replacement for the update server.
+	// The menu's update check, against the replacement for the update server.
 	public class UpdateTests
 	{
 		// The answer comes off the main thread: frames run until the menu shows it, for at most five seconds.
@@ -38,7 +38,7 @@ namespace HotelTycoon.Tests
 				Assert.True(ShowsTheButton(game));
 				Assert.Equal("open http://updates.example/latest\n", game.Run("click 20 690"));
 
-				// Issue 19: an error status is no update, and no exception.
+				// An error status is no update, and no exception.
 				File.Delete(Path.Combine(folder, "latest"));
 				game = Through(server);
 				Assert.False(ShowsTheButton(game));
@@ -53,7 +53,7 @@ namespace HotelTycoon.Tests
 			}
 		}
 
-		// Issue 19: a server that never answers doesn't hold the menu up.
+		// A server that never answers doesn't hold the menu up.
 		[Fact]
 		public void TheMenuOpensWhileTheUpdateAddressDoesNotAnswer()
 		{

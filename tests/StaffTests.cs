@@ -30,6 +30,19 @@ namespace HotelTycoon.Tests
 			Assert.Null(GameObject.FindGameObjectWithTag("FreeReceptionistDesk"));
 			Assert.Equal("Ocuppied receptionist", Script<AIrecepcionist>("Receptionist").ReceptionistMode);
 			Assert.False(sound.mute);
+
+			// Two receptionists walk to the one desk; the one that did not get it is fired, and the other keeps the desk.
+			game = Start();
+			game.Place(Game.Workers, "click 190 310", 4, 4);
+			game.Hire(Game.HireReceptionist);
+			game.Run("wait 0.5");
+			game.Hire(Game.HireReceptionist);
+			Assert.True(GuestTests.WaitFor(game, 10, () => GameObject.FindGameObjectWithTag("OcuppiedReceptionistDesk") != null));
+			AIrecepcionist second = GameObject.FindGameObjectsWithTag("Receptionist").Select(r => r.GetComponent<AIrecepcionist>()).Single(r => r.ReceptionistMode == "Free receptionist");
+			game.Run("click " + Game.At(second.transform.position.x, second.transform.position.z), Game.Fire, "wait 10");
+			Assert.Equal("Ocuppied receptionist", Script<AIrecepcionist>("Receptionist").ReceptionistMode);
+			Assert.NotNull(GameObject.FindGameObjectWithTag("OcuppiedReceptionistDesk"));
+			Assert.Null(GameObject.FindGameObjectWithTag("FreeReceptionistDesk"));
 		}
 
 		[Fact]
@@ -54,6 +67,24 @@ namespace HotelTycoon.Tests
 			Assert.Equal(6, bar.remainingFood);
 			Assert.True(bar.dishSix.activeSelf);
 			Assert.InRange(GameObject.Find("Fridge").GetComponent<Fridge>().remainingFood, 42, 44);
+
+			// Two more cooks walk to the one table; the one that did not get it is fired, and the other keeps the table.
+			game.Hire(Game.HireCook);
+			game.Run("wait 0.5");
+			game.Hire(Game.HireCook);
+			AIcooker[] cooks = GameObject.FindGameObjectsWithTag("Cooker").Select(c => c.GetComponent<AIcooker>()).Where(c => c.CookerID > 1).ToArray();
+			Assert.True(GuestTests.WaitFor(game, 10, () => cooks.Any(c => c.CookerMode == "Looking for food")));
+			AIcooker cook = cooks.Single(c => c.CookerMode == "Looking for food"), free = cooks.Single(c => c.CookerMode == "Free cooker");
+			game.Run("click " + Game.At(free.transform.position.x, free.transform.position.z), Game.Fire, Game.CloseWindow, "wait 0.1");
+			Assert.Null(GameObject.FindGameObjectWithTag("FreeCookerTable"));
+
+			// The cook at the table, fired while it cooks, stops cooking and leaves the table free.
+			Assert.True(GuestTests.WaitFor(game, 30, () => cook.CookerMode == "Going to cook" && Vector3.Distance(cook.transform.position, cook.CookerTable.position) > 1));
+			game.Run("click " + Game.At(cook.transform.position.x, cook.transform.position.z));
+			Assert.True(GuestTests.WaitFor(game, 30, () => cook.CookerMode == "Cooking"));
+			Assert.DoesNotContain("Exception", game.Run("wait 17", Game.Fire, "wait 6"));
+			Assert.True(cook == null && free == null);
+			Assert.NotNull(GameObject.FindGameObjectWithTag("FreeCookerTable"));
 		}
 
 		[Fact]
@@ -72,6 +103,15 @@ namespace HotelTycoon.Tests
 			game.Run("wait 40");
 			Assert.NotNull(GameObject.Find("Bed 1"));
 			Assert.NotNull(GameObject.Find("Free cleaner"));
+
+			// A cleaner fired while it cleans stops cleaning and leaves; the bed stays dirty.
+			AIcleaner cleaner = Script<AIcleaner>("Cleaner");
+			GameObject.Find("Bed 1").name = "Dirty 1";
+			Assert.True(GuestTests.WaitFor(game, 60, () => cleaner.CleanerMode == "Cleaning"));
+			Assert.Contains("Cleaning", game.Run("click " + Game.At(cleaner.transform.position.x, cleaner.transform.position.z), "wait 13", "screen"));
+			Assert.DoesNotContain("Exception", game.Run(Game.Fire, "wait 6"));
+			Assert.True(cleaner == null);
+			Assert.NotNull(GameObject.Find("Dirty 1"));
 		}
 
 		[Fact]

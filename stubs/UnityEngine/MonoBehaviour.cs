@@ -23,6 +23,11 @@ namespace UnityEngine
 			foreach (Coroutine c in coroutines) if (c.methodName == methodName) c.done = true;
 		}
 
+		public void StopAllCoroutines()
+		{
+			foreach (Coroutine c in coroutines) c.done = true;
+		}
+
 		Coroutine Run(IEnumerator routine, string methodName)
 		{
 			Coroutine c = new Coroutine { routine = routine, methodName = methodName, owner = this };

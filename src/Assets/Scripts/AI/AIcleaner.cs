@@ -175,6 +175,7 @@ public class AIcleaner : MonoBehaviour
 				ObjectInfo BedScript = Bed.GetComponent("ObjectInfo") as ObjectInfo;
 				BedScript.Cleaner = null;
 				Bed = null;
+				StopAllCoroutines(); //A fired cleaner stops cleaning
 			}
 			if (ExitFloor)
 			{

@@ -78,6 +78,10 @@ public class AIcooker : MonoBehaviour
 			GUI.Label(new Rect(Screen.width/2 - 85, Screen.height/2 - 30,100,25), "Level " + level);
 			if (GUI.Button(new Rect(Screen.width/2 - 57,Screen.height/2 + 25, 115, 25), "Fire"))
 			{
+				if (CookerMode == "Free cooker")
+				{
+					CookerTable = null; //A table it only walked to is not its own: another cook may work there
+				}
 				CookerMode = "Leaving the hotel";
 			}
 			if (level <= 3)
@@ -201,6 +205,7 @@ public class AIcooker : MonoBehaviour
 			{
 				CookerTable.tag = "FreeCookerTable";
 				CookerTable = null;
+				StopAllCoroutines(); //A fired cook stops cooking
 			}
 
 			if (ExitFloor)

@@ -55,6 +55,10 @@ public class AIrecepcionist : MonoBehaviour
 			GUI.Label(new Rect(Screen.width/2 - 85, Screen.height/2 - 30,100,25), "Max level");
 			if (GUI.Button(new Rect(Screen.width/2 - 57,Screen.height/2 + 25, 115, 25), "Fire"))
 			{
+				if (ReceptionistMode == "Free receptionist")
+				{
+					ReceptionistDesk = null; //A desk it only walked to is not its own: another receptionist may sit there
+				}
 				ReceptionistMode = "Leaving the hotel";
 			}
 			GUI.Label(new Rect(Screen.width/2 - 30, Screen.height/2 + 60, 100, 25), "Can't promote");

@@ -120,8 +120,8 @@ public class Guest : MonoBehaviour
 			this.name = "Guest " + GuestRoom;
 			Bed = GameObject.Find("Bed " + GuestRoom).transform;
 			GuestMode = "Going to the room";
-			breakfast = UnityEngine.Random.Range(7, 9);
-			eat = UnityEngine.Random.Range(13, 15);
+			breakfast = UnityEngine.Random.Range(7, 10);
+			eat = UnityEngine.Random.Range(13, 16);
 			if (breakfast == 7)
 			{
 				dinner = 20;
@@ -134,9 +134,9 @@ public class Guest : MonoBehaviour
 			{
 				dinner = 22;
 			}
-			totalDays = UnityEngine.Random.Range(1, 3);
+			totalDays = UnityEngine.Random.Range(1, 4);
 			leavingDay = vars.day + totalDays;
-			leavingHour = UnityEngine.Random.Range(10, 12);
+			leavingHour = UnityEngine.Random.Range(10, 13);
 		}
 	}
 

@@ -78,6 +78,15 @@ namespace HotelTycoon.Tests
 			Assert.Equal(1, guest.GuestRoom);
 			Assert.Equal(1, vars.totalGuests);
 			Assert.Contains("label 260,640,100,50 1\n", game.Screen());
+
+			// Each new guest draws its meals, stay and leaving hour; every hour of each range comes up.
+			Guest[] guests = Enumerable.Range(0, 40).Select(i => Object.Instantiate(guest.gameObject, guest.transform.position, guest.transform.rotation).GetComponent<Guest>()).ToArray();
+			game.Run("wait 0.02");
+			Assert.Equal(new[] { 7, 8, 9 }, guests.Select(g => g.breakfast).Distinct().OrderBy(h => h));
+			Assert.Equal(new[] { 13, 14, 15 }, guests.Select(g => g.eat).Distinct().OrderBy(h => h));
+			Assert.Equal(new[] { 20, 21, 22 }, guests.Select(g => g.dinner).Distinct().OrderBy(h => h));
+			Assert.Equal(new[] { 1, 2, 3 }, guests.Select(g => g.totalDays).Distinct().OrderBy(d => d));
+			Assert.Equal(new[] { 10, 11, 12 }, guests.Select(g => g.leavingHour).Distinct().OrderBy(h => h));
 		}
 
 		[Fact]
@@ -213,6 +222,22 @@ namespace HotelTycoon.Tests
 			Assert.False(door.ClosedDoor.activeSelf);
 			Assert.True(WaitFor(game, 5, () => !door.OpenDoor.activeSelf));
 			Assert.True(door.ClosedDoor.activeSelf);
+
+			// Two cooks pass one behind the other: the door stays open until the second has passed.
+			game = Game.New();
+			game.Run("key t");
+			game.Place(Game.Restaurant, "click 390 310", 4, -6);
+			game.Place(Game.Walls, "click 290 310", 0, -6);
+			door = GameObject.FindGameObjectsWithTag("Object").Select(o => o.GetComponent<DoorOpenClose>()).Single(d => d != null);
+			game.Hire(Game.HireCook);
+			game.Run("wait 0.3");
+			game.Hire(Game.HireCook);
+			Transform[] cooks = GameObject.FindGameObjectsWithTag("Cooker").Select(c => c.transform).ToArray();
+			Assert.True(WaitFor(game, 10, () => cooks.Max(c => c.position.x) > 1.5f)); // the first is through
+			Assert.InRange(cooks.Min(c => c.position.x), 0, 1); // the second is in the doorway
+			Assert.True(door.OpenDoor.activeSelf);
+			Assert.True(WaitFor(game, 5, () => !door.OpenDoor.activeSelf));
+			Assert.True(cooks.Min(c => c.position.x) > 1);
 		}
 	}
 }

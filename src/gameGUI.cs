@@ -667,7 +667,7 @@ public class gameGUI : MonoBehaviour {
 				GUI.Label(new Rect (460, Screen.height - 55, 80, 20), vars.cleanersMoneyPerHour.ToString() , navPlayModeWorkerInfo);
 				
 				//CONTRACT BUTTONS
-				if(GUI.Button(new Rect(375, Screen.height - 175, 30, 30), string.Empty, ContractMode)) {
+				if(GUI.Button(new Rect(375, Screen.height - 175, 30, 30), string.Empty, ContractMode) && vars.money >= 5) {
 					GameObject temp = Instantiate(Worker, new Vector3(-6, 1, -7), Quaternion.Euler (0, 0, 0));
 					temp.name = "Worker";
 					vars.totalSimpleworkers += 1;
@@ -677,7 +677,7 @@ public class gameGUI : MonoBehaviour {
 					ac.clip = contractWorkerClip;
 					ac.Play();
 				}
-				if(GUI.Button(new Rect(375, Screen.height - 135, 30, 30), string.Empty, ContractMode)) {
+				if(GUI.Button(new Rect(375, Screen.height - 135, 30, 30), string.Empty, ContractMode) && vars.money >= 20) {
 					GameObject temp = Instantiate(Receptionist, new Vector3(-6, 1, -7), Quaternion.Euler (0, 0, 0));
 					temp.name = "Receptionist";
 					vars.totalReceptionists += 1;
@@ -687,7 +687,7 @@ public class gameGUI : MonoBehaviour {
 					ac.clip = contractWorkerClip;
 					ac.Play();
 				}
-				if(GUI.Button(new Rect(375, Screen.height - 95, 30, 30), string.Empty,  ContractMode)) {
+				if(GUI.Button(new Rect(375, Screen.height - 95, 30, 30), string.Empty,  ContractMode) && vars.money >= 15) {
 					GameObject temp = Instantiate(Cooker, new Vector3(-6, 1, -7), Quaternion.Euler (0, 0, 0));
 					temp.name = "Cooker";
 					vars.totalCookers += 1;
@@ -697,7 +697,7 @@ public class gameGUI : MonoBehaviour {
 					ac.clip = contractWorkerClip;
 					ac.Play();
 				}
-				if(GUI.Button(new Rect(375, Screen.height - 55, 30, 30), string.Empty,  ContractMode)) {
+				if(GUI.Button(new Rect(375, Screen.height - 55, 30, 30), string.Empty,  ContractMode) && vars.money >= 10) {
 					GameObject temp = Instantiate(Cleaner, new Vector3(-6, 0.5f, -7), Quaternion.Euler (0, 0, 0));
 					temp.name = "Cleaner";
 					vars.totalCleaners += 1;

@@ -75,6 +75,7 @@ namespace HotelTycoon.Tests
 			game.Run("hover " + Game.At(8, 4), "click " + Game.At(8, 4));
 			Assert.Equal(2, Tagged("Object").Length);
 			Assert.Equal(30, vars.money);
+			Assert.False(Camera.main.GetComponent<AudioSource>().isPlaying); // no placement sound for what is not built
 		}
 
 		[Fact]

@@ -97,6 +97,12 @@ namespace HotelTycoon.Tests
 			Assert.NotNull(GameObject.Find("Free cleaner"));
 			Assert.Equal("Free receptionist", GameObject.FindGameObjectWithTag("Receptionist").GetComponent<AIrecepcionist>().ReceptionistMode);
 			Assert.Equal("Free cooker", GameObject.FindGameObjectWithTag("Cooker").GetComponent<AIcooker>().CookerMode);
+
+			// With less money than a hire costs, nobody is hired.
+			vars.money = 4;
+			game.Run(Game.HireWorker, Game.HireReceptionist, Game.HireCook, Game.HireCleaner, "wait 0.1");
+			Assert.Equal(4, vars.money);
+			Assert.Equal(4, vars.totalSimpleworkers + vars.totalReceptionists + vars.totalCookers + vars.totalCleaners);
 		}
 
 		[Fact]

@@ -330,6 +330,8 @@ public class BuildObjects : MonoBehaviour
                 }else if(vars.objectToPlace == "TableTwo" && vars.money >= 60){
                     Instantiate(TableTwo, new Vector3(Mathf.Round(objectInHand.transform.position.x*1)/1, 0, Mathf.Round(objectInHand.transform.position.z*1)/1), Quaternion.Euler(0, rotation, 0));
                     vars.money -= 60;
+                }else{ //Not enough money: nothing is built, so no placement sound
+                    audioBuild.Stop();
                 }
                 }
             }

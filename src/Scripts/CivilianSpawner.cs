@@ -19,7 +19,7 @@ public class CivilianSpawner : MonoBehaviour {
 		}
 	}
 	
-	void FixedUpdate () {
+	void Update () { //Every frame, so that no Ctrl + S key press is missed
 		if(Input.GetKey(KeyCode.RightControl) || Input.GetKey(KeyCode.LeftControl)){ //Ctrl + S
             if(Input.GetKeyDown(KeyCode.S)){ //Saving the guests spawning time
 				PlayerPrefs.SetFloat("GuestsSpawnerTime", time);

@@ -36,8 +36,8 @@ public class MoveObjects : MonoBehaviour
                 rotation.y += 90f;
             }
 
-            //If rotation is 360 then set rotation to 0.
-            if (rotation.y == 360)
+            //If rotation is 360 (or a hair under it, from the Euler angles) then set rotation to 0.
+            if (rotation.y >= 359)
             {
                 rotation.y = 0;
             }

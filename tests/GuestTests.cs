@@ -223,16 +223,24 @@ namespace HotelTycoon.Tests
 			Assert.True(WaitFor(game, 5, () => !door.OpenDoor.activeSelf));
 			Assert.True(door.ClosedDoor.activeSelf);
 
-			// Two cooks pass one behind the other: the door stays open until the second has passed.
+			// Two cooks pass one behind the other: the door stays open until the second has passed,
+			// also after floors were built while a cook before them was in the door.
 			game = Game.New();
 			game.Run("key t");
 			game.Place(Game.Restaurant, "click 390 310", 4, -6);
+			game.Place(Game.Restaurant, "click 390 310", 6, -6);
 			game.Place(Game.Walls, "click 290 310", 0, -6);
 			door = GameObject.FindGameObjectsWithTag("Object").Select(o => o.GetComponent<DoorOpenClose>()).Single(d => d != null);
 			game.Hire(Game.HireCook);
+			Transform first = GameObject.FindGameObjectWithTag("Cooker").transform;
+			Assert.True(WaitFor(game, 10, () => first.position.x > 0.2f));
+			game.Run("click 100 605");
+			game.Run(Game.Floors);
+			game.Run("click 90 310", "wait 2", "key escape", "key escape");
+			game.Hire(Game.HireCook);
 			game.Run("wait 0.3");
 			game.Hire(Game.HireCook);
-			Transform[] cooks = GameObject.FindGameObjectsWithTag("Cooker").Select(c => c.transform).ToArray();
+			Transform[] cooks = GameObject.FindGameObjectsWithTag("Cooker").Select(c => c.transform).Where(c => c != first).ToArray();
 			Assert.True(WaitFor(game, 10, () => cooks.Max(c => c.position.x) > 1.5f)); // the first is through
 			Assert.InRange(cooks.Min(c => c.position.x), 0, 1); // the second is in the doorway
 			Assert.True(door.OpenDoor.activeSelf);

@@ -5,6 +5,12 @@ public class DoorOpenClose : MonoBehaviour {
 	public GameObject ClosedDoor; //Closed door, closes when you collide with it
 	int inside; //How many are passing through the door
 	
+	void Update () { //While the door's collision is off (floors are built, or the door is moved) no one is seen to leave: count anew
+		if(!GetComponent<Collider>().enabled){
+			inside = 0;
+		}
+	}
+	
 	private void OnTriggerEnter(Collider other) { //When you collide with the door
 		if(other.tag == "Guest" || other.tag == "Cooker" || other.tag == "Worker" || other.tag == "Cleaner" || other.tag == "Receptionist"){ //Makes the door enabled
 			inside += 1;
